@@ -1,0 +1,8 @@
+namespace org.fennolor.soft
+{
+    static class Program
+    {
+        [System.STAThread]
+        static void Main() { }
+    }
+}

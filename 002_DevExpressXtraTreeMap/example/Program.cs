@@ -1,0 +1,8 @@
+namespace TreeMapExample
+{
+    static class Program
+    {
+        [System.STAThread]
+        static void Main() { }
+    }
+}
