@@ -11,12 +11,9 @@ using System.Security.Permissions;
 using DevExpress.LookAndFeel;
 using DevExpress.LookAndFeel.Helpers;
 using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
 using DevExpress.Skins;
 using DevExpress.XtraTreeMap.Native;
-using DevExpress.Utils.Drawing.Helpers;
 using DevExpress.Utils.About;
-using DevExpress.Data.Browsing;
 using System.Xml.Serialization;
 using DevExpress.XtraTreeMap.ToolboxIcons;
 namespace DevExpress.XtraTreeMap {

@@ -1,13 +1,11 @@
 using System;
 using System.Drawing;
-using DevExpress.Utils.Localization;
 using DevExpress.XtraTreeMap;
 using DevExpress.XtraTreeMap.Native;
 using DevExpress.Skins;
 using DevExpress.Utils.Serializing;
 using DevExpress.Utils.Serializing.Helpers;
 using System.Windows.Forms;
-using DevExpress.XtraTreeMap.Serializing.Xml;
 using System.ComponentModel;
 using System.Linq;
 namespace DevExpress.XtraTreeMap {
@@ -352,6 +350,9 @@ namespace DevExpress.XtraTreeMap {
 		public override bool Equals(object obj) {
 			InsideRectangularBorder obj2 = obj as InsideRectangularBorder;
 			return (obj2 != null && base.Equals(obj));
+		}
+		protected override TreeMapElement CreateObjectForClone() {
+			return new InsideRectangularBorder(Color, null);
 		}
 	}
 	#endregion

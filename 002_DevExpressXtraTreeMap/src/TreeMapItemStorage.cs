@@ -103,5 +103,8 @@ namespace DevExpress.XtraTreeMap.Native {
             }
         }
         public DataController(TreeMapElement treeMap) : base(treeMap) { }
+        protected override TreeMapElement CreateObjectForClone() {
+            throw new System.NotSupportedException();
+        }
     }
 }

@@ -2,7 +2,6 @@ namespace DevExpress.XtraTreeMap {
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using DevExpress.Utils.Paint;
     using DevExpress.Utils.Serializing;
     using DevExpress.XtraTreeMap.Native;
 
