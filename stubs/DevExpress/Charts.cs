@@ -250,9 +250,10 @@ namespace DevExpress.XtraCharts
             List<SeriesPoint> points = shown.SelectMany(s => s.Points).ToList();
             g.DrawRectangle(Pens.Gray, plot);
             if (points.Count == 0) return;
-            double xMin = points.Min(p => X(p.Argument)), xMax = points.Max(p => X(p.Argument));
-            bool bars = shown.Any(s => s.View is SideBySideBarSeriesView);
-            if (bars) { xMin -= 0.5; xMax += 0.5; }
+            List<double> xs = points.Select(p => X(p.Argument)).Distinct().OrderBy(x => x).ToList();
+            double xMin = xs[0], xMax = xs[xs.Count - 1], step = xs.Count > 1 ? xs.Zip(xs.Skip(1), (a, b) => b - a).Min() : 1;
+            int barCount = shown.Count(s => s.View is SideBySideBarSeriesView);
+            if (barCount > 0) { xMin -= step / 2; xMax += step / 2; }
             if (xMax <= xMin) xMax = xMin + 1;
             WholeAxisRange yr = diagram.AxisY.WholeRange;
             double yMin = yr.MinValue != null ? Convert.ToDouble(yr.MinValue) : Math.Min(0, points.Min(p => p.Values[0]));
@@ -278,10 +279,10 @@ namespace DevExpress.XtraCharts
                 PointF[] pts = s.Points.Select(p => new PointF(px(X(p.Argument)), py(p.Values[0]))).ToArray();
                 if (s.View is SideBySideBarSeriesView bar)
                 {
-                    float w = (float)(plot.Width / (xMax - xMin) * bar.BarWidth / Math.Max(1, shown.Count(v => v.View is SideBySideBarSeriesView)));
+                    float w = (float)(plot.Width / (xMax - xMin) * step * bar.BarWidth / barCount);
                     int slot = shown.Where(v => v.View is SideBySideBarSeriesView).ToList().IndexOf(s);
                     using (var b = new SolidBrush(color))
-                        foreach (PointF p in pts) g.FillRectangle(b, p.X - w * shown.Count(v => v.View is SideBySideBarSeriesView) / 2 + slot * w, Math.Min(p.Y, py(0)), w, Math.Abs(py(0) - p.Y));
+                        foreach (PointF p in pts) g.FillRectangle(b, p.X - w * barCount / 2 + slot * w, Math.Min(p.Y, py(0)), w, Math.Abs(py(0) - p.Y));
                 }
                 else using (var pen = new Pen(color, 2))
                 {

@@ -409,9 +409,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                     foreach (DataColumn dc in view.Table.Columns) Columns.Add(new GridColumn { FieldName = dc.ColumnName, Caption = dc.ColumnName, VisibleIndex = dc.Ordinal });
             }
             selected.Clear();
-            LayoutChanged();
             focused = InvalidRowHandle;
-            SetFocus(rows.Count > 0 ? 0 : InvalidRowHandle, true, true);
+            LayoutChanged();
         }
 
         internal void LayoutChanged()
@@ -435,7 +434,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             filterRow.Controls.Clear();
             if (OptionsView.ShowAutoFilterRow)
             {
-                if (checkColumn) filterRow.Controls.Add(new Label { Width = 24 });
+                if (checkColumn) filterRow.Controls.Add(new Label { Width = 24, Margin = Padding.Empty });
                 foreach (GridColumn c in shown)
                 {
                     var box = new TextBox { Width = c.Width, Margin = Padding.Empty, Text = filters.TryGetValue(c, out string f) ? f : "" };
@@ -480,7 +479,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             return true;
         }
 
-        void SetFocus(int handle, bool syncGrid, bool force = false)
+        void SetFocus(int handle, bool syncGrid)
         {
             if (handle != InvalidRowHandle && (handle < 0 || handle >= rows.Count)) handle = InvalidRowHandle;
             int prev = focused;
@@ -491,7 +490,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 try { grid.CurrentCell = handle >= 0 ? grid[0, handle] : null; } catch (InvalidOperationException) { }
                 syncing = false;
             }
-            if (prev == handle && !force) return;
+            if (prev == handle) return;
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
             ShowDetail();
         }

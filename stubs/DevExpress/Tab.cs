@@ -40,7 +40,7 @@ namespace DevExpress.XtraTab
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            XtraTabPage prev = current;
+            XtraTabPage prev = current ?? (TabCount > 0 ? TabPages[0] as XtraTabPage : null);
             current = SelectedTabPage;
             if (prev != current) SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, current));
         }
