@@ -22,6 +22,9 @@ namespace org.fennolor.soft
         /// </summary>
         private bool m_ShowProgress_Enabled = false;
 
+        // Status codes of ReadDevData_One/ReadDevData_ALL: 1 answered, 2 no valid reply, 3 and 7 errors, 4 channel error.
+        public const byte C_Resume_Type_1_OK = 1, C_Resume_Type_2_Error = 2, C_Resume_Type_3_Error = 3, C_Resume_Type_4_Error = 4, C_Resume_Type_7_Error = 7;
+
         public void setShowProgress_Enabled(bool Enabled)
         {
             m_ShowProgress_Enabled = Enabled;

@@ -3,7 +3,6 @@ using DevExpress.Utils.Serializing.Helpers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using org.fennolor.soft.DB;
-using org.fennolor.soft.Reports;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -395,12 +395,12 @@ namespace org.fennolor.soft.Forms
 
                 // The detail rows are deleted before their plan, and both deletes sit in one
                 // transaction. Any exception rolls back both.
-                Forms.CSys_Global.startTransaction();
+                CSys_Global.startTransaction();
                 //删除计划的数据
                 CPlanDB.getClass().DelPlanDetailByPlanID(currPlan.PlanID);
                 //删除计划
                 CPlanDB.getClass().DelPlanByPlanID(currPlan.PlanID);
-                Forms.CSys_Global.commitTransaction();
+                CSys_Global.commitTransaction();
 
                 this.iniForm();
             }
@@ -564,9 +564,9 @@ namespace org.fennolor.soft.Forms
                         return;
                     }
                     // A plan cannot be enabled while the data monitor is running.
-                    if (Forms.CDevDataMonitor.getClass() != null)
+                    if (CDevDataMonitor.getClass() != null)
                     {
-                        if (Forms.CDevDataMonitor.getClass().isRun())
+                        if (CDevDataMonitor.getClass().isRun())
                         {
                             CToolunit.showMessHintWarning(Cconfig.getStrText(1045));
                             return;

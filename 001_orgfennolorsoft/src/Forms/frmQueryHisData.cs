@@ -10,10 +10,8 @@ using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using System.Data;
-using org.fennolor.EEM.model.INI;
 
 using DevExpress.XtraCharts;
-using org.fennolor.EEM.files.cfg.Device;
 
 
 namespace org.fennolor.soft.Forms

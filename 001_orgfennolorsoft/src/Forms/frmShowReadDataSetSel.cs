@@ -2,8 +2,6 @@
 
 using System;
 using System.Windows.Forms;
-using org.fennolor.soft.Common;
-using org.fennolor.soft.Entity;
 using org.fennolor.soft.DB;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;

@@ -21,7 +21,7 @@ namespace org.fennolor.soft.Forms.frmsUpdParam
         public string m_Value = "";
         private string m_OldPass = "0000";
         TDev currDev;
-        TDevParam currDevParam = null;
+        TDevParam currDevParam;
 
         CReadmeter m_Readmeter = new CReadmeter();
 

@@ -20,7 +20,7 @@ namespace org.fennolor.soft.Forms.frmsUpdParam
     {
         private static frmUpdParamValueList m_frm = null;
 
-        TDevParam currDevParam = null;
+        TDevParam currDevParam;
         TDev currDev;
 
         public string m_Value = "";
