@@ -79,7 +79,6 @@ namespace DevExpress.Utils
     public partial class ToolTipController : Component
     {
         readonly ToolTip tip = new ToolTip();
-        public ToolTipController() { }
         public ToolTipController(IContainer container) { container?.Add(this); }
         public ToolTipControllerShowEventArgs CreateShowArgs() { return new ToolTipControllerShowEventArgs(); }
         public void ShowHint(ToolTipControllerShowEventArgs args, Point screenPoint)
