@@ -23,6 +23,8 @@ namespace DevExpress.Utils {
 		static ToolTipController defaultController;
 		ToolTip clientToolTip;
 		object shownObject;
+		// The 001 part declares the (IContainer) constructor the Designer calls.
+		public ToolTipController() { }
 		public static ToolTipController DefaultController {
 			get {
 				if(defaultController == null)
