@@ -1,0 +1,241 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using org.fennolor.soft.DB;
+
+namespace org.fennolor.soft.Forms
+{
+    /// <summary>
+    /// EEM 抄表系统主窗体(MDI)：通道/设备树、设备信息面板、进度条和菜单。
+    /// </summary>
+    public class frmMain_CB : Form
+    {
+        public const byte TREE_ACT_DEV_NODE = 10;
+        public const byte TREE_ACT_CHANEL_NODE = 1;
+
+        private static frmMain_CB m_frm;
+
+        private MenuStrip menuMain;
+        private TreeView treeView_Main;
+        private Panel panel_Left;
+        private Panel panel_Dev;
+        private PictureBox picDevModel;
+        private Label lbDevInfo;
+        private StatusStrip statusMain;
+        private ToolStripProgressBar progressMain;
+        private Timer timer_Plan;
+
+        public static frmMain_CB getClass()
+        {
+            return m_frm;
+        }
+
+        public frmMain_CB()
+        {
+            InitializeComponent();
+            iniMenu();
+            m_frm = this;
+        }
+
+        private void InitializeComponent()
+        {
+            menuMain = new MenuStrip();
+            treeView_Main = new TreeView();
+            panel_Left = new Panel();
+            panel_Dev = new Panel();
+            picDevModel = new PictureBox();
+            lbDevInfo = new Label();
+            statusMain = new StatusStrip();
+            progressMain = new ToolStripProgressBar();
+            timer_Plan = new Timer();
+
+            treeView_Main.Dock = DockStyle.Fill;
+            treeView_Main.HideSelection = false;
+            treeView_Main.AfterExpand += treeView_Main_AfterExpand;
+            picDevModel.Dock = DockStyle.Top;
+            picDevModel.Height = 120;
+            picDevModel.SizeMode = PictureBoxSizeMode.Zoom;
+            lbDevInfo.Dock = DockStyle.Fill;
+            panel_Dev.Dock = DockStyle.Bottom;
+            panel_Dev.Height = 300;
+            panel_Dev.Visible = false;
+            panel_Dev.Controls.Add(lbDevInfo);
+            panel_Dev.Controls.Add(picDevModel);
+            panel_Left.Dock = DockStyle.Left;
+            panel_Left.Width = 240;
+            panel_Left.Controls.Add(treeView_Main);
+            panel_Left.Controls.Add(panel_Dev);
+            progressMain.Visible = false;
+            progressMain.Step = 1;
+            statusMain.Items.Add(progressMain);
+            timer_Plan.Interval = 1000;
+            timer_Plan.Tick += timer_Plan_Tick;
+
+            IsMdiContainer = true;
+            Text = "EEM抄表系统";
+            WindowState = FormWindowState.Maximized;
+            MainMenuStrip = menuMain;
+            Controls.Add(panel_Left);
+            Controls.Add(statusMain);
+            Controls.Add(menuMain);
+            Load += frmMain_CB_Load;
+        }
+
+        private void frmMain_CB_Load(object sender, EventArgs e)
+        {
+            iniChanelTree();
+            CSys_Global.getClass().getChanelPool().OpenAllChanel();
+            // TODO(plan): 计划窗体进入编译后，在此处(UI线程)创建 CPlan.getClass() 并启动 timer_Plan
+        }
+
+        private void timer_Plan_Tick(object sender, EventArgs e)
+        {
+            // TODO(plan): CPlan.getClass().CheckAllPlanTime();
+        }
+
+        #region -------菜单-------
+        /// <summary>
+        /// 菜单：每项一行
+        /// </summary>
+        private void iniMenu()
+        {
+            ToolStripMenuItem menuSys = addMenu("系统");
+            addMenuItem(menuSys, "退出", () => Close());
+        }
+
+        private ToolStripMenuItem addMenu(string sText)
+        {
+            ToolStripMenuItem menu = new ToolStripMenuItem(sText);
+            menuMain.Items.Add(menu);
+            return menu;
+        }
+
+        private void addMenuItem(ToolStripMenuItem menu, string sText, Action act)
+        {
+            menu.DropDownItems.Add(sText, null, (s, e) => act());
+        }
+
+        /// <summary>
+        /// 在主窗体中显示子窗体
+        /// </summary>
+        public void ShowMDIChild(Form frm)
+        {
+            frm.MdiParent = this;
+            frm.Show();
+            frm.Activate();
+        }
+        #endregion
+
+        #region -------通道/设备树-------
+        private void iniChanelTree()
+        {
+            treeView_Main.Nodes.Clear();
+            string sPrjName = Cconfig.gConfigXML.GetProjectName();
+            TreeNode root = treeView_Main.Nodes.Add(sPrjName == "" ? Text : sPrjName);
+            root.Tag = "Project_Node";
+            DataSet ds = CcommChanelDB.getClass().getCommChanelsDataSet();
+            foreach (DataRow dr in ds.Tables[0].Rows)
+            {
+                TreeNode node = root.Nodes.Add(dr["chanelName"].ToString());
+                CNodeData nodeData = new CNodeData();
+                nodeData.act = TREE_ACT_CHANEL_NODE;
+                nodeData.value = Convert.ToInt32(dr["chanelID"]);
+                node.Tag = nodeData;
+                node.Nodes.Add("");
+            }
+            ds.Dispose();
+            root.Expand();
+        }
+
+        private void initDevTree(TreeNode treeNode)
+        {
+            treeNode.Nodes.Clear();
+            DataSet ds = CDevDB.getClass().GetDevListByID((int)((CNodeData)treeNode.Tag).value, "");
+            foreach (DataRow dr in ds.Tables[0].Rows)
+            {
+                TreeNode node = treeNode.Nodes.Add(dr["devName"].ToString());
+                CNodeData nodeData = new CNodeData();
+                nodeData.act = TREE_ACT_DEV_NODE;
+                nodeData.value = Convert.ToInt32(dr["DevID"]);
+                node.Tag = nodeData;
+            }
+            ds.Dispose();
+        }
+
+        private void treeView_Main_AfterExpand(object sender, TreeViewEventArgs e)
+        {
+            if (e.Node.Level == 1)
+            {
+                initDevTree(e.Node);
+            }
+        }
+
+        /// <summary>
+        /// 刷新树："Project_Node"/"All" 重建通道，"" 重新加载 node 通道下的设备
+        /// </summary>
+        public void refreshTree_Main(string sTag, TreeNode node)
+        {
+            if (sTag == "Project_Node" || sTag == "All")
+            {
+                iniChanelTree();
+            }
+            else if (node != null)
+            {
+                initDevTree(node);
+                node.Expand();
+            }
+        }
+
+        public TreeNode getChannelTreeNode(int chanelID)
+        {
+            foreach (TreeNode node in treeView_Main.Nodes[0].Nodes)
+            {
+                if ((int)((CNodeData)node.Tag).value == chanelID)
+                {
+                    return node;
+                }
+            }
+            return null;
+        }
+        #endregion
+
+        #region -------设备信息面板-------
+        public void TabShow_DevParam(TDev dev)
+        {
+            string sPic = CDevModelDB.getClass().getDevModelPicFileName(dev.devModel);
+            picDevModel.Image = File.Exists(sPic) ? Image.FromFile(sPic) : null;
+            string sChanel = dev.ChanelType == Cconfig.C_CHANEL_TYPE_TCPIP
+                ? string.Format("{0}:{1}", dev.iP, dev.port) : string.Format("{0}, {1}", dev.comPort, dev.baudRate);
+            lbDevInfo.Text = string.Format("设备名称：{0}\n设备地址：{1}\n设备型号：{2}\n通讯通道：{3}\n设备协议：{4}\n通讯状态：{5}\n描述：{6}",
+                dev.devName, dev.devAddress, dev.devModel, sChanel, dev.DPName, dev.lastsate ? "正常" : "异常", dev.Devdescription);
+            panel_Dev.Visible = true;
+        }
+
+        public void TabShow_NullParam()
+        {
+            panel_Dev.Visible = false;
+        }
+        #endregion
+
+        #region -------进度条-------
+        public void setProgressMax(int max)
+        {
+            progressMain.Maximum = max;
+            progressMain.Value = 0;
+            progressMain.Visible = true;
+        }
+
+        public void setProgressValue()
+        {
+            progressMain.PerformStep();
+        }
+
+        public void setProgressVisibled(bool bVisible)
+        {
+            progressMain.Visible = bVisible;
+        }
+        #endregion
+    }
+}
