@@ -75,6 +75,7 @@ namespace org.fennolor.soft.Forms
 
             IsMdiContainer = true;
             Text = "EEM抄表系统";
+            Size = new Size(1200, 800);
             WindowState = FormWindowState.Maximized;
             MainMenuStrip = menuMain;
             Controls.Add(panel_Left);
