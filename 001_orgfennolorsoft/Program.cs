@@ -25,7 +25,24 @@ namespace org.fennolor.soft
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            
+            Cconfig.gConfigXML = new CConfigXml(Cconfig.C_CONFIG_FILE_NAME);
+            Cconfig.gConfigXML.ReadMySQL_Config(ref Cconfig.gMySQL_Config);
+            CSys_Global.setDBSqlConn(Cconfig.gMySQL_Config);
+            if (!CSys_Global.testMySQLConn())
+            {
+                frmDBConnSet frmConn = frmDBConnSet.getClass();
+                frmConn.iniForm(Cconfig.gMySQL_Config);
+                if (frmConn.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+            }
+            new CSys_Global();
+            if (new frmLogin().ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            Application.Run(new frmMain_CB());
         }
     }
 }

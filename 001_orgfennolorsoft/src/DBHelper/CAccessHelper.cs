@@ -1,4 +1,5 @@
 using System.Data;
+using MySql.Data.MySqlClient;
 using org.fennolor.soft;
 
 namespace DBHelper
@@ -8,12 +9,19 @@ namespace DBHelper
     /// </summary>
     class CAccessHelper
     {
+        //读取成功后固定使用该连接，测试其它连接参数时文字仍可读取
+        private static string m_ConnString;
+
         public static DataTable ExecuteDatable(string strSQL)
         {
-            using (MySql.Data.MySqlClient.MySqlConnection conn = CSys_Global.getNewSqlConn())
+            string sConn = m_ConnString ?? CSys_Global.getNewSqlConn().ConnectionString;
+            DataTable dt;
+            using (MySqlConnection conn = new MySqlConnection(sConn))
             {
-                return MysqlHelper.GetDataSet(conn, CommandType.Text, strSQL).Tables[0];
+                dt = MysqlHelper.GetDataSet(conn, CommandType.Text, strSQL).Tables[0];
             }
+            m_ConnString = sConn;
+            return dt;
         }
     }
 }

@@ -89,6 +89,7 @@ namespace org.fennolor.soft.Forms
             iniChanelTree();
             CSys_Global.getClass().getChanelPool().OpenAllChanel();
             // TODO(plan): 计划窗体进入编译后，在此处(UI线程)创建 CPlan.getClass() 并启动 timer_Plan
+            ShowMDIChild(frmWelCome.getClass());
         }
 
         private void timer_Plan_Tick(object sender, EventArgs e)
@@ -103,6 +104,10 @@ namespace org.fennolor.soft.Forms
         private void iniMenu()
         {
             ToolStripMenuItem menuSys = addMenu("系统");
+            addMenuItem(menuSys, "修改密码", () => frmLoginUpdPass.getClass(CSys_Global.getClass().m_CurrLoginInfo).ShowDialog());
+            addMenuItem(menuSys, "添加登录账号", () => frmLoginUpdInfo.getClass().ShowDialog());
+            addMenuItem(menuSys, "数据库连接设置", () => { frmDBConnSet frm = frmDBConnSet.getClass(); frm.iniForm(Cconfig.gMySQL_Config); frm.ShowDialog(); });
+            addMenuItem(menuSys, "数据库备份/还原", () => frmDbManage.getClass().ShowDialog());
             addMenuItem(menuSys, "退出", () => Close());
         }
 
