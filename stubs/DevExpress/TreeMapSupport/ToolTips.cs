@@ -44,7 +44,7 @@ namespace DevExpress.Utils {
 			Control control = (Control)sender;
 			IToolTipControlClient client = control as IToolTipControlClient;
 			ToolTipControlInfo info = client != null && client.ShowToolTips ? client.GetObjectInfo(e.Location) : null;
-			if(info == null) {
+			if(info == null || control.TopLevelControl == null) {
 				OnClientMouseLeave(sender, e);
 				return;
 			}
