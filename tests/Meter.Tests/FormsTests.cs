@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using org.fennolor.soft;
+using org.fennolor.soft.DB;
+using org.fennolor.soft.Forms;
+using org.fennolor.soft.Forms.frmsUpdParam;
+using org.fennolor.soft.Forms_ec;
+using Xunit;
+
+namespace Meter.Tests
+{
+    /// <summary>Issue 3: the forms brought in open as their callers open them, and show the rows they were given.</summary>
+    [Collection("db")]
+    public class FormsTests
+    {
+        static void Sql(string sql) { MysqlHelper.ExecuteNonQuery(CSys_Global.mySQL_conn, CommandType.Text, sql, null); }
+
+        static IEnumerable<TreeListNode> All(TreeListNodes nodes)
+        {
+            foreach (TreeListNode n in nodes) { yield return n; foreach (TreeListNode c in All(n.Nodes)) yield return c; }
+        }
+
+        static IEnumerable<T> Fields<T>(Form f)
+        {
+            return f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Select(fi => fi.GetValue(f)).OfType<T>();
+        }
+
+        /// <summary>Checks every grid and tree of the form against its DataTable; returns the row counts shown.</summary>
+        static List<int> CheckShown(Form f)
+        {
+            var counts = new List<int>();
+            foreach (GridControl g in Fields<GridControl>(f))
+                foreach (GridView v in g.ViewCollection.Prepend(g.MainView).OfType<GridView>().Distinct())
+                {
+                    DataView rows = v.DataSource as DataView ?? (v.DataSource as DataTable)?.DefaultView;
+                    if (rows == null) continue;
+                    DataGridView shown = g.Controls.OfType<Panel>().Where(p => p.Visible).SelectMany(p => p.Controls.OfType<DataGridView>()).First(d => d.RowCount == v.RowCount);
+                    Assert.Equal(rows.Count, shown.RowCount);
+                    Assert.Equal(rows.Cast<DataRowView>().Select(r => r.Row), Enumerable.Range(0, v.RowCount).Select(v.GetDataRow));
+                    counts.Add(v.RowCount);
+                }
+            foreach (TreeList t in Fields<TreeList>(f))
+                if (t.DataSource is DataTable dt)
+                {
+                    Assert.Equal(dt.Rows.Cast<DataRow>(), All(t.Nodes).Select(n => ((DataRowView)t.GetDataRecordByNode(n)).Row).OrderBy(r => dt.Rows.IndexOf(r)));
+                    counts.Add(dt.Rows.Count);
+                }
+            return counts;
+        }
+
+        [Fact]
+        public void EachFormOpensAndShowsTheRowsItWasGiven()
+        {
+            Sql("INSERT INTO tcommchanel(ChanelName, ChanelType, IP, port) VALUES ('forms-ch', 1, '127.0.0.1', 502)");
+            Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, ChanelID) SELECT 1, 'DTSD三相电表', 'forms-d1', MAX(ChanelID) FROM tcommchanel");
+            Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, ChanelID) SELECT 2, 'DTSD三相电表', 'forms-d2', MAX(ChanelID) FROM tcommchanel");
+            Sql("INSERT INTO tpricegroup(PriceGroupName, DevRateType) VALUES ('forms-pg', 0)");
+            Sql("INSERT INTO tpricedatail(PriceGroupID, RateName, PriceName, Price) SELECT MAX(PriceGroupID), '尖', '电价1', 1.2 FROM tpricegroup");
+            Sql("INSERT INTO tpricedatail(PriceGroupID, RateName, PriceName, Price) SELECT MAX(PriceGroupID), '峰', '电价2', 0.9 FROM tpricegroup");
+            Sql("INSERT INTO tprotocollib(PID, Level, Name) VALUES (0, 0, 'forms-class')");
+            Sql("INSERT INTO tprotocollib(PID, Level, Name, FirstAddr, Format, Bytes) SELECT MAX(ID), 1, 'forms-ua', '0000', 1, 4 FROM tprotocollib");
+
+            var errors = new List<string>();
+            var shown = new Dictionary<string, List<int>>();
+            DbFixture.RunSta(() =>
+            {
+                Application.ThreadException += (s, e) => errors.Add(e.Exception.ToString());
+                new frmMain_CB();
+                var forms = new List<Func<Form>>
+                {
+                    () => new frmDevProtocolUpd { currDevProtocol = new TDevProtocol { DPName = "", DPDesCription = "", AllowDel = true }, FormStatus = Cconfig.C_FORM_STATUS_ADD },
+                    () => { var f = new frmPlanDetail(); f.iniForm(new TPlan { PlanName = "" }, Cconfig.C_FORM_STATUS_ADD); return f; },
+                    () => { var f = frmProtocolDetail.getClass(); f.currProtocolGrop = new TProtocolGrop { ProtoColGropName = "" }; f.FormStatus = Cconfig.C_FORM_STATUS_ADD; return f; },
+                    () => frmProtocolGropList.getClass(), () => frmQueryDLData.getClass(), () => frmQueryHisData.getClass(),
+                    () => { var f = new frmShowReadDataSetSel(); f.iniForm(new TDev()); return f; },
+                    () => frmUpdParamPassWord.getClass(), () => new frmGiveChange(), () => frmPriceGroup.getClass(), () => frmUpdUserInfo.getClass(),
+                    () => new frmDefProtocolLib(), () => new frmDevParam(), () => frmDbManage.getClass(),
+                };
+                foreach (Func<Form> make in forms)
+                {
+                    Form f = make();
+                    f.Show();
+                    Application.DoEvents();
+                    shown[f.GetType().Name] = CheckShown(f);
+                    f.Close();
+                }
+            });
+            Assert.Empty(errors);
+            Assert.True(shown["frmPlanDetail"].Single() >= 3);
+            Assert.Equal(2, shown["frmPriceGroup"].Count(n => n > 0));
+            Assert.Contains(shown["frmProtocolDetail"], n => n > 0);
+        }
+    }
+}
