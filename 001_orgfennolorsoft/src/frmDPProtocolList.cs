@@ -505,7 +505,7 @@ namespace org.fennolor.soft
                 foreach (TDPConfig_DP dpConfig_DP in dpList)
                 {
                     // An existing protocol with the same name keeps its DPID. On Yes its groups
-                    // are deleted and the file's groups are added under that DPID. On any other
+                    // and their details are deleted and the file's groups are added under that DPID. On any other
                     // answer the whole protocol from the file is skipped.
                     TDevProtocol dev = CProtocolDB.getClass().getDevProtocolByDPName(dpConfig_DP.DPName);
                     if (dev.DPID>0)
@@ -514,6 +514,7 @@ namespace org.fennolor.soft
                         {
                             continue;
                         }
+                        CProtocolDB.getClass().delProtocoDatailByDPID(dev.DPID);
                         CProtocolDB.getClass().delProtocolGropByDPID(dev.DPID);
                     }
                     else

@@ -109,6 +109,7 @@ namespace org.fennolor.soft.Forms
             addMenuItem(menuSys, "数据库连接设置", () => { frmDBConnSet frm = frmDBConnSet.getClass(); frm.iniForm(Cconfig.gMySQL_Config); frm.ShowDialog(); });
             addMenuItem(menuSys, "数据库备份/还原", () => frmDbManage.getClass().ShowDialog());
             addMenuItem(menuSys, "退出", () => Close());
+            addMenuItem(addMenu("协议"), "设备协议", () => ShowMDIChild(frmDPProtocolList.getClass()));
         }
 
         private ToolStripMenuItem addMenu(string sText)

@@ -289,8 +289,8 @@ namespace org.fennolor.soft.Forms
         private void updOffsetData()
         {
             // Offsets are counted in 16-bit registers, so each row advances the running offset by
-            // Bytes / 2. Rows with Bytes 4, 2 and 4 get offsets 0, 2 and 3. Every insert must call
-            // this, because an insert at the front shifts the offset of every later row.
+            // Bytes / 2. Rows with Bytes 4, 2 and 4 get offsets 0, 2 and 3. Every insert and removal
+            // must call this, because a change at the front shifts the offset of every later row.
             DataTable dtTemp = this.dsProtocol.Tables[0];
 
             int ioffsetAddr = 0;
@@ -659,6 +659,7 @@ namespace org.fennolor.soft.Forms
                     return;
                 }
                 dtTemp.Rows.Remove(dr);
+                updOffsetData();
             }
         }
 
