@@ -180,6 +180,10 @@ namespace Meter.Tests
                 DataTable printed = (DataTable)report.DataSource;
                 Assert.Equal("电费欠款", printed.Columns["TotalPayDues"].Caption);
                 Assert.Contains(printed.Rows.Cast<DataRow>(), r => r["DevName"].ToString() == "J28-101" && r["TotalPayDues"].ToString() == "97.20");
+                string preview = null;
+                OnDialog<Form>(f => { preview = f.Text; f.Close(); });
+                ItemClick(frm, "barBtnPreview_ItemClick");
+                Assert.Equal("打印预览", preview);
                 frm.Close();
             });
         }
