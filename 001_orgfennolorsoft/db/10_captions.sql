@@ -265,3 +265,6 @@ INSERT INTO tcaption(Code, L1) VALUES
 (3259, '显示密码'),
 (3260, '设备地址'),
 (10002, '保存用户信息');
+
+-- Parameter dialogs (frmsUpdParam).
+INSERT INTO tcaption(Code, L1) VALUES (3261, '权限验证'), (3262, '费率'), (3263, '起始时间'), (3264, '时段');

@@ -144,9 +144,9 @@ namespace org.fennolor.soft
                     tcpData.ProtocolID_H = Convert.ToByte(Cconfig.C_PROTOCOL_ID_MODBUS >>8);
                     tcpData.ProtocolID_L = Convert.ToByte(Cconfig.C_PROTOCOL_ID_MODBUS);
                     tcpData.ModBusDataLen_H = 0x00;
-                    // The length field also counts the data bytes; the byte-count byte itself is
-                    // not added to it.
-                    tcpData.ModBusDataLen_L = Convert.ToByte(0x06 + DataBuf.Length);
+                    // The length field counts the six PDU header bytes, the byte-count byte and the
+                    // data bytes.
+                    tcpData.ModBusDataLen_L = Convert.ToByte(0x07 + DataBuf.Length);
 
                     tcpData.modBusData = pdu;
                     int pduLen = System.Runtime.InteropServices.Marshal.SizeOf(tcpData);

@@ -20,7 +20,8 @@
 //   0x015A-0x015E phase 1-3 import kWh    0x0160-0x0164 phase 1-3 export kWh    0x0166-0x016A phase 1-3 total kWh
 //   0x016C-0x0170 phase 1-3 import kvarh  0x0172-0x0176 phase 1-3 export kvarh  0x0178-0x017C phase 1-3 total kvarh
 // Measurements move on every read; energy counters grow by power x time (one second counts as one
-// minute). Other addresses hold 0 until written with FC 16, or preloaded in Bank().
+// minute). Other addresses hold 0 until written with FC 16, or preloaded in Bank(); the setup
+// registers of the parameter page are in Params.cs.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -44,6 +45,7 @@ namespace MeterSim
             m_Unit = unit;
             for (int k = 0; k < 3; k++) { m_kWh[k] = 1000 * unit + 120.5 * (k + 1); m_kvarh[k] = 100 * unit + 12.5 * (k + 1); }
             Update();
+            Params.Preload(this);
         }
 
         public void SetFloat(int addr, double v)
@@ -159,6 +161,8 @@ namespace MeterSim
             {
                 if (fc == 16)
                 {
+                    byte[] refused = Params.Write(bank, addr, qty, pdu);
+                    if (refused != null) return refused;
                     for (int i = 0; i < qty; i++) bank.Reg[addr + i] = (ushort)(pdu[6 + 2 * i] << 8 | pdu[7 + 2 * i]);
                     return pdu.Take(5).ToArray();
                 }

@@ -150,7 +150,6 @@ namespace org.fennolor.soft.Forms_ec
                 return sInfo;
             }
             currUserInfo.UserName = edtUserName.Text;
-            currUserInfo.UserNO = edtUserNO.Text.Trim();
 
             if (("").Equals(edtPhoneNO.Text.Trim()))
             {
