@@ -110,6 +110,10 @@ namespace org.fennolor.soft.Forms
             addMenuItem(menuSys, "数据库备份/还原", () => frmDbManage.getClass().ShowDialog());
             addMenuItem(menuSys, "退出", () => Close());
             addMenuItem(addMenu("协议"), "设备协议", () => ShowMDIChild(frmDPProtocolList.getClass()));
+            ToolStripMenuItem menuFee = addMenu("收费");
+            addMenuItem(menuFee, "区域用户", () => ShowMDIChild(Forms_ec.frmTree_EC.getClass(this)));
+            addMenuItem(menuFee, "电价方案", () => ShowMDIChild(Forms_ec.frmPriceGroup.getClass(this)));
+            addMenuItem(menuFee, "欠费用户", () => ShowMDIChild(Forms_ec.frmUserList_Arrearage.getClass(this)));
         }
 
         private ToolStripMenuItem addMenu(string sText)

@@ -75,7 +75,7 @@ namespace org.fennolor.soft.Forms_ec
 			this.lbChange.Font = new global::System.Drawing.Font("宋体", 18f, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, 134);
 			this.lbChange.Location = new global::System.Drawing.Point(150, 27);
 			this.lbChange.Name = "lbChange";
-			this.lbChange.Size = new global::System.Drawing.Size(137, 26);
+			this.lbChange.Size = new global::System.Drawing.Size(137, 32); // Mono draws no line taller than the label
 			this.lbChange.TabIndex = 1;
 			this.lbChange.Text = "2.8";
 			this.lbChange.TextAlign = global::System.Drawing.ContentAlignment.MiddleLeft;

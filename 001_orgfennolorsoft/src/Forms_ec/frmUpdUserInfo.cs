@@ -150,6 +150,7 @@ namespace org.fennolor.soft.Forms_ec
                 return sInfo;
             }
             currUserInfo.UserName = edtUserName.Text;
+            currUserInfo.UserNO = edtUserNO.Text.Trim();
 
             if (("").Equals(edtPhoneNO.Text.Trim()))
             {
