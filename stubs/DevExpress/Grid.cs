@@ -344,8 +344,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public int[] GetSelectedRows()
         {
-            if (OptionsSelection.MultiSelect)
+            if (checkColumn)
                 return Enumerable.Range(0, rows.Count).Where(i => selected.Contains(rows[i].Row)).ToArray();
+            if (OptionsSelection.MultiSelect)   // RowSelect: the rows selected with the mouse (click, Ctrl/Shift+click)
+                return grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Where(i => i < rows.Count).OrderBy(i => i).ToArray();
             return focused >= 0 && focused < rows.Count ? new[] { focused } : new int[0];
         }
 
@@ -418,6 +420,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (view == null) return;
             shown = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
             checkColumn = OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect;
+            grid.MultiSelect = OptionsSelection.MultiSelect && !checkColumn;
             syncing = true;
             grid.Columns.Clear();
             if (checkColumn) grid.Columns.Add(new DataGridViewCheckBoxColumn { Width = 24, HeaderText = "" });
