@@ -15,7 +15,7 @@ namespace Meter.Tests
     public class ParamTests
     {
         /// <summary>A meter stand-in on a free port, its TCP channel open in the pool, and a device on it.</summary>
-        static TDev Meter(MeterSim.Program sim)
+        internal static TDev Meter(MeterSim.Program sim)
         {
             TCommChanel ch = new TCommChanel { chanelName = "J14-" + sim.Port, ChanelDesCription = "", ChanelType = 1, ModBusType = 1, ip = "127.0.0.1", port = sim.Port, timeOut = 1000, Retrytimes = 1 };
             CcommChanelDB.getClass().appendCommChanel(ch);

@@ -9,6 +9,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using org.fennolor.soft;
+using org.fennolor.soft.DB;
 using org.fennolor.soft.Forms;
 using Xunit;
 
@@ -192,6 +193,31 @@ namespace Meter.Tests
                 Assert.Equal(new[] { "j18g|B相电压|4|00 02|0|4|V|0", "j18g|C相电压|4|00 04|0|4|V|2", "j18g|自定义|4|00 06|0|4||4" }, Details(dpid));
             });
             Assert.Equal(new[] { "添加协议成功！", "只能添加与分组首尾地址相连的协议！", "该协议已在分组中！", "只能移除分组中的第一条或最后一条协议！", "添加协议分组成功！" }, msgs);
+        }
+        [Fact]
+        public void J18_DeviceOnAProtocolBuiltHereReadsTheMeter()
+        {
+            MeterSim.Program sim = new MeterSim.Program(0, null, new[] { 1 });
+            int dev = 0;
+            try
+            {
+                DbFixture.RunSta(() =>
+                {
+                    new frmMain_CB();
+                    int dpid = BuildProtocol("j18read", new[] { "00 00", "00 02", "00 04" }, new[] { "01 56", "01 58" });
+                    TDev meter = ParamTests.Meter(sim);
+                    Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, DPID, ChanelID) VALUES (1, 'DTSD三相电表', 'j18read', " + dpid + ", " + meter.chanelID + ")");
+                    dev = (int)Q("SELECT MAX(DevID) FROM tdev").Rows[0][0];
+                    CreadDataDB.getClass().saveInitReadDataDB(dpid, dev);
+                    CPlanDev pd = new CPlanDev { devID = dev, DPID = dpid, chanelID = meter.chanelID, devAddress = 1 };
+                    Assert.Equal(1, CSys_Global.getClass().getReadMeter().ReadDevData_ALL(ref pd, Cconfig.C_PLAN_TYPE_NORMAL));
+                });
+            }
+            finally { sim.Stop(); }
+            var v = Q("SELECT FirstAddr, Value FROM tdevreaddata WHERE DevID = " + dev + " ORDER BY ID").Rows.Cast<DataRow>().ToDictionary(r => r[0].ToString(), r => double.Parse(r[1].ToString()));
+            Assert.Equal(new[] { "00 00", "00 02", "00 04", "01 56", "01 58" }, v.Keys);
+            Assert.All(new[] { "00 00", "00 02", "00 04" }, a => Assert.InRange(v[a], 225, 235));
+            Assert.InRange(v["01 56"], 3000, 4000);
         }
     }
 }
