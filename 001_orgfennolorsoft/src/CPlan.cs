@@ -161,8 +161,8 @@ namespace org.fennolor.soft
 
 
         /// <summary>
-        /// Worker body. Its own CReadmeter opens a new connection, which devDB and DLDB share, so
-        /// device reads do not use the UI connection.
+        /// Worker body. Its own CReadmeter opens a new connection, which devDB, DLDB and planDB share,
+        /// so device reads and result writes do not use the UI connection.
         /// </summary>
         public void ThreadRun(object obj)
         {
@@ -178,6 +178,8 @@ namespace org.fennolor.soft
 
             CDevElectricityDB DLDB = new CDevElectricityDB();
             DLDB.setm_MySQLConn(readmeter.getSqlConnection());
+            CPlanDB planDB = new CPlanDB();
+            planDB.setm_MySQLConn(readmeter.getSqlConnection());
 
             DLDB.m_IS_ThreadExcute = true;
             // Progress bar updates touch a form, so they stay off on this worker thread.
@@ -232,7 +234,7 @@ namespace org.fennolor.soft
                     try
                     {
                         devDB.UpdDevLastStatus(bSuccess,PlanDev.devID);
-                        m_PlanDB.UpdPlanDetail_Excute_Status(task.Plan.PlanID, PlanDev.devID, flag);
+                        planDB.UpdPlanDetail_Excute_Status(task.Plan.PlanID, PlanDev.devID, flag);
                     }
                     catch (Exception ex) { }
 

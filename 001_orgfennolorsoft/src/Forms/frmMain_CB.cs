@@ -88,13 +88,17 @@ namespace org.fennolor.soft.Forms
         {
             iniChanelTree();
             CSys_Global.getClass().getChanelPool().OpenAllChanel();
-            // TODO(plan): 计划窗体进入编译后，在此处(UI线程)创建 CPlan.getClass() 并启动 timer_Plan
+            CPlan.getClass();
+            timer_Plan.Start();
             ShowMDIChild(frmWelCome.getClass());
         }
 
         private void timer_Plan_Tick(object sender, EventArgs e)
         {
-            // TODO(plan): CPlan.getClass().CheckAllPlanTime();
+            //检查计划时会处理消息(DoEvents)，期间不再重入
+            timer_Plan.Stop();
+            CPlan.getClass().CheckAllPlanTime();
+            timer_Plan.Start();
         }
 
         #region -------菜单-------
@@ -114,6 +118,10 @@ namespace org.fennolor.soft.Forms
             addMenuItem(menuFee, "区域用户", () => ShowMDIChild(Forms_ec.frmTree_EC.getClass(this)));
             addMenuItem(menuFee, "电价方案", () => ShowMDIChild(Forms_ec.frmPriceGroup.getClass(this)));
             addMenuItem(menuFee, "欠费用户", () => ShowMDIChild(Forms_ec.frmUserList_Arrearage.getClass(this)));
+            ToolStripMenuItem menuPlan = addMenu("抄表计划");
+            addMenuItem(menuPlan, "抄表计划列表", () => ShowMDIChild(frmPlanList.getClass()));
+            addMenuItem(menuPlan, "历史抄表数据查询", () => ShowMDIChild(frmQueryHisData.getClass()));
+            addMenuItem(menuPlan, "电量查询", () => ShowMDIChild(frmQueryDLData.getClass()));
         }
 
         private ToolStripMenuItem addMenu(string sText)

@@ -300,7 +300,7 @@ namespace org.fennolor.soft.Forms
             currPlan.StartTime = Convert.ToDateTime(RowData["StartTime"].ToString());
             currPlan.Enabled = Convert.ToBoolean(RowData["Enabled"]);
             currPlan.PlanType = Convert.ToByte(RowData["PlanType"]);
-            currPlan.LastExcuteTime = Convert.ToDateTime(RowData["LastExcuteTime"].ToString());
+            currPlan.LastExcuteTime = Convert.ToDateTime(RowData["LastExcuteTime"]);
             currPlan.ExcuteMilliseconds = Convert.ToInt32(RowData["ExcuteMilliseconds"]);
 
             setBtnEnbled(currPlan.Enabled);
