@@ -11,7 +11,7 @@ if [ "$1" = "treemap" ]; then
   exec mono 002_DevExpressXtraTreeMap/example/bin/Release/net48/TreeMapExample.exe
 fi
 start_database
-mariadb -e "USE dhSysDB" 2>/dev/null || create_database dhSysDB
+mariadb dhSysDB -e "SELECT 1 FROM tlogin LIMIT 1" >/dev/null 2>&1 || create_database dhSysDB
 dotnet build 001_orgfennolorsoft/orgfennolorsoft.csproj -c Release -nologo -v q
 dotnet build stubs/MeterSim/MeterSim.csproj -c Release -nologo -v q
 # Meter stand-in: Modbus TCP on 127.0.0.1:5020 (add a TCP/IP channel with that address in the program).
