@@ -14,9 +14,14 @@ start_database
 mariadb dhSysDB -e "SELECT 1 FROM tlogin LIMIT 1" >/dev/null 2>&1 || create_database dhSysDB
 dotnet build 001_orgfennolorsoft/orgfennolorsoft.csproj -c Release -nologo -v q
 dotnet build stubs/MeterSim/MeterSim.csproj -c Release -nologo -v q
-# Meter stand-in: Modbus TCP on 127.0.0.1:5020 (add a TCP/IP channel with that address in the program).
-mono stubs/MeterSim/bin/Release/net48/MeterSim.exe 5020 &
+# Meter stand-in (unit ids 1-5): Modbus TCP on 127.0.0.1:5020, and Modbus RTU on a socat pty pair that stands
+# in for the RS485 line, whose program end /dev/ttyUSB-MeterSim is listed among the serial ports.
+rm -f /dev/ttyUSB-MeterSim /tmp/MeterSim-line
+socat pty,raw,echo=0,link=/dev/ttyUSB-MeterSim pty,raw,echo=0,link=/tmp/MeterSim-line &
+SOCAT=$!
+trap 'kill $SIM $SOCAT 2>/dev/null' EXIT
+for i in $(seq 1 50); do [ -e /tmp/MeterSim-line ] && break; sleep 0.1; done
+mono stubs/MeterSim/bin/Release/net48/MeterSim.exe -p 5020 -s /tmp/MeterSim-line -u 1,2,3,4,5 &
 SIM=$!
-trap 'kill $SIM 2>/dev/null' EXIT
 cd 001_orgfennolorsoft/bin/Release/net48
 mono orgfennolorsoft.exe

@@ -44,7 +44,7 @@ namespace Meter.Tests
                     if (rows == null) continue;
                     DataGridView shown = g.Controls.OfType<Panel>().Where(p => p.Visible).SelectMany(p => p.Controls.OfType<DataGridView>()).First(d => d.RowCount == v.RowCount);
                     Assert.Equal(rows.Count, shown.RowCount);
-                    Assert.Equal(rows.Cast<DataRowView>().Select(r => r.Row), Enumerable.Range(0, v.RowCount).Select(v.GetDataRow));
+                    Assert.Equal(rows.Cast<DataRowView>().Select(r => r.Row).OrderBy(r => r.Table.Rows.IndexOf(r)), Enumerable.Range(0, v.RowCount).Select(v.GetDataRow).OrderBy(r => r.Table.Rows.IndexOf(r)));   // a sorted view shows them in its own order
                     counts.Add(v.RowCount);
                 }
             foreach (TreeList t in Fields<TreeList>(f))

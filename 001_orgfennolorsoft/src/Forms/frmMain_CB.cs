@@ -26,6 +26,10 @@ namespace org.fennolor.soft.Forms
         private StatusStrip statusMain;
         private ToolStripProgressBar progressMain;
         private Timer timer_Plan;
+        private ContextMenuStrip menuTree;
+        private ListView lvDevValue;
+        private Button btnDevValueSel;
+        private TDev m_CurrDev;
 
         public static frmMain_CB getClass()
         {
@@ -50,19 +54,35 @@ namespace org.fennolor.soft.Forms
             statusMain = new StatusStrip();
             progressMain = new ToolStripProgressBar();
             timer_Plan = new Timer();
+            menuTree = new ContextMenuStrip();
+            lvDevValue = new ListView();
+            btnDevValueSel = new Button();
 
             treeView_Main.Dock = DockStyle.Fill;
             treeView_Main.HideSelection = false;
             treeView_Main.AfterExpand += treeView_Main_AfterExpand;
+            treeView_Main.ContextMenuStrip = menuTree;
+            menuTree.Opening += menuTree_Opening;
+            lvDevValue.Dock = DockStyle.Bottom;
+            lvDevValue.Height = 160;
+            lvDevValue.View = View.Details;
+            lvDevValue.Columns.Add("数据项", 100);
+            lvDevValue.Columns.Add("值", 70);
+            lvDevValue.Columns.Add("单位", 50);
+            btnDevValueSel.Dock = DockStyle.Bottom;
+            btnDevValueSel.Text = "选择显示数据";
+            btnDevValueSel.Click += btnDevValueSel_Click;
             picDevModel.Dock = DockStyle.Top;
             picDevModel.Height = 120;
             picDevModel.SizeMode = PictureBoxSizeMode.Zoom;
             lbDevInfo.Dock = DockStyle.Fill;
             panel_Dev.Dock = DockStyle.Bottom;
-            panel_Dev.Height = 300;
+            panel_Dev.Height = 480;
             panel_Dev.Visible = false;
             panel_Dev.Controls.Add(lbDevInfo);
             panel_Dev.Controls.Add(picDevModel);
+            panel_Dev.Controls.Add(lvDevValue);
+            panel_Dev.Controls.Add(btnDevValueSel);
             panel_Left.Dock = DockStyle.Left;
             panel_Left.Width = 240;
             panel_Left.Controls.Add(treeView_Main);
@@ -207,6 +227,64 @@ namespace org.fennolor.soft.Forms
             }
         }
 
+        /// <summary>
+        /// 树的右键菜单：根节点 添加通道/全部设备，通道节点 修改/删除通道、设备列表
+        /// </summary>
+        private void menuTree_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            menuTree.Items.Clear();
+            TreeNode node = treeView_Main.GetNodeAt(treeView_Main.PointToClient(Cursor.Position));
+            treeView_Main.SelectedNode = node;
+            if (node != null && node.Level == 0)
+            {
+                menuTree.Items.Add("添加通道", null, (s, a) => showChanelForm(Cconfig.C_FORM_STATUS_ADD, new TCommChanel()));
+            }
+            else if (node != null && node.Level == 1)
+            {
+                int chanelID = (int)((CNodeData)node.Tag).value;
+                menuTree.Items.Add("修改通道", null, (s, a) => showChanelForm(Cconfig.C_FORM_STATUS_UPD, CcommChanelDB.getClass().getCommChanelByID(chanelID)));
+                menuTree.Items.Add("删除通道", null, (s, a) => delChanel(chanelID));
+            }
+            e.Cancel = menuTree.Items.Count == 0;
+        }
+
+        /// <summary>
+        /// 添加/修改通道，然后通道池按数据库打开(修改的通道先关闭)
+        /// </summary>
+        public void showChanelForm(byte FormStatus, TCommChanel chanel)
+        {
+            frmCommChanel frm = new frmCommChanel();
+            frm.FormStatus = FormStatus;
+            frm.currChanel = chanel;
+            frm.ShowDialog();
+            CChanelPool chanelPool = CSys_Global.getClass().getChanelPool();
+            if (FormStatus == Cconfig.C_FORM_STATUS_UPD)
+            {
+                chanelPool.DelChanel(chanel.chanelID);
+            }
+            chanelPool.OpenAllChanel();
+        }
+
+        /// <summary>
+        /// 删除通道：通道下还有设备时不能删除
+        /// </summary>
+        public void delChanel(int chanelID)
+        {
+            int devCount = CDevDB.getClass().getDevCountByChanelID(chanelID);
+            if (devCount > 0)
+            {
+                CToolunit.showMessHintError(string.Format("该通道下有{0}台设备，不能删除！", devCount));
+                return;
+            }
+            if (CToolunit.showMessHintQuestion(Cconfig.getStrText(Cconfig.C_TEXT_DEL_QUE)) != DialogResult.Yes)
+            {
+                return;
+            }
+            CcommChanelDB.getClass().delCommChanel(chanelID);
+            CSys_Global.getClass().getChanelPool().DelChanel(chanelID);
+            refreshTree_Main("Project_Node", null);
+        }
+
         public TreeNode getChannelTreeNode(int chanelID)
         {
             foreach (TreeNode node in treeView_Main.Nodes[0].Nodes)
@@ -229,7 +307,22 @@ namespace org.fennolor.soft.Forms
                 ? string.Format("{0}:{1}", dev.iP, dev.port) : string.Format("{0}, {1}", dev.comPort, dev.baudRate);
             lbDevInfo.Text = string.Format("设备名称：{0}\n设备地址：{1}\n设备型号：{2}\n通讯通道：{3}\n设备协议：{4}\n通讯状态：{5}\n描述：{6}",
                 dev.devName, dev.devAddress, dev.devModel, sChanel, dev.DPName, dev.lastsate ? "正常" : "异常", dev.Devdescription);
+            m_CurrDev = dev;
+            lvDevValue.Items.Clear();
+            DataSet ds = CreadDataDB.getClass().getDevSelValue(dev.devID);
+            foreach (DataRow dr in ds.Tables[0].Rows)
+            {
+                lvDevValue.Items.Add(new ListViewItem(new string[] { dr["ProtocolName"].ToString(), dr["Value"].ToString(), dr["Units"].ToString() }));
+            }
             panel_Dev.Visible = true;
+        }
+
+        private void btnDevValueSel_Click(object sender, EventArgs e)
+        {
+            frmShowReadDataSetSel frm = new frmShowReadDataSetSel();
+            frm.iniForm(m_CurrDev);
+            frm.ShowDialog();
+            TabShow_DevParam(m_CurrDev);
         }
 
         public void TabShow_NullParam()
