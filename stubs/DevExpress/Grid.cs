@@ -545,7 +545,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         object GetValue(DataRowView r, GridColumn c)
         {
-            if (c.UnboundType == UnboundColumnType.Bound && r.Row.Table.Columns.Contains(c.FieldName)) return r[c.FieldName];
+            if (r.Row.Table.Columns.Contains(c.FieldName)) return r[c.FieldName];
             var e = new CustomColumnDataEventArgs(c, ListSourceIndex(r), r);
             CustomUnboundColumnData?.Invoke(this, e);
             return e.Value;

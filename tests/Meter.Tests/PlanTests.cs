@@ -93,12 +93,14 @@ namespace Meter.Tests
             DbFixture.Field<ComboBoxEdit>(DbFixture.Field<BarEditItem>(owner, barItem), "editor").SelectedIndex = index;
         }
 
-        static void AssertXls(string file, GridView view)
+        /// <summary>The export is a real .xls with a header and the grid's rows, showing the cell text the grid shows.</summary>
+        static void AssertXls(string file, GridView view, string cellText)
         {
             using (var fs = File.OpenRead(file))
             {
                 var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
                 Assert.Equal(view.RowCount, sheet.LastRowNum);
+                Assert.Contains(Enumerable.Range(1, sheet.LastRowNum).SelectMany(i => sheet.GetRow(i).Cells), c => c.StringCellValue == cellText);
             }
         }
 
@@ -226,7 +228,7 @@ namespace Meter.Tests
                 counts.Add(v.RowCount);
                 Assert.Contains(Enumerable.Range(0, v.RowCount).Select(v.GetDataRow), r => (string)r["ProtocolName"] == "j21" && (string)r["Value"] == "231.500");
                 v.Export(DevExpress.XtraPrinting.ExportTarget.Xls, file);
-                AssertXls(file, v);
+                AssertXls(file, v, "231.500(V)");
                 DbFixture.Field<BarEditItem>(f, "barEditItem_DateFrom").EditValue = DateTime.Today.AddDays(-2);
                 DbFixture.Field<BarEditItem>(f, "barEditItem_DateTo").EditValue = DateTime.Today.AddDays(-1);
                 Press(f, "barbtnQ");
@@ -262,7 +264,7 @@ namespace Meter.Tests
                     shown.Add(Enumerable.Range(0, v.RowCount).Select(v.GetDataRow).Count(r => (string)r["ProtocolName"] == "j22" && Convert.ToDouble(r["DValue"]) == 2.5));
                 }
                 v.Export(DevExpress.XtraPrinting.ExportTarget.Xls, file);
-                AssertXls(file, v);
+                AssertXls(file, v, "2.5");
                 DbFixture.Field<BarEditItem>(f, "barEditItem_Year").EditValue = now.Year - 1;
                 Press(f, "barbtnQ");
                 shown.Add(v.RowCount);

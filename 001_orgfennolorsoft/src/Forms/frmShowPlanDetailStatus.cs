@@ -116,7 +116,6 @@ namespace org.fennolor.soft.Forms
             this.Controls.Add(this.gridControl_Data);
             this.Controls.Add(this.gridControl_Dev);
             this.ClientSize = new System.Drawing.Size(640, 480);
-            this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
             ((System.ComponentModel.ISupportInitialize)(this.gridControl_Dev)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView_Dev)).EndInit();
