@@ -417,7 +417,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void LayoutChanged()
         {
-            if (view == null) return;
             shown = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
             checkColumn = OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect;
             grid.MultiSelect = OptionsSelection.MultiSelect && !checkColumn;
