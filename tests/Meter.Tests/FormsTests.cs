@@ -74,6 +74,7 @@ namespace Meter.Tests
             {
                 Application.ThreadException += (s, e) => errors.Add(e.Exception.ToString());
                 new frmMain_CB();
+                TDev dev = CDevDB.getClass().getDev(Convert.ToInt32(MysqlHelper.GetDataSet(CSys_Global.mySQL_conn, CommandType.Text, "SELECT MAX(DevID) FROM tdev", null).Tables[0].Rows[0][0]));
                 var forms = new List<Func<Form>>
                 {
                     () => new frmDevProtocolUpd { currDevProtocol = new TDevProtocol { DPName = "", DPDesCription = "", AllowDel = true }, FormStatus = Cconfig.C_FORM_STATUS_ADD },
@@ -83,6 +84,9 @@ namespace Meter.Tests
                     () => { var f = new frmShowReadDataSetSel(); f.iniForm(new TDev()); return f; },
                     () => frmUpdParamPassWord.getClass(), () => new frmGiveChange(), () => frmPriceGroup.getClass(), () => frmUpdUserInfo.getClass(),
                     () => new frmDefProtocolLib(), () => new frmDevParam(), () => frmDbManage.getClass(),
+                    () => { var f = frmDevList.getClass(); f.showData(0, ""); return f; },
+                    () => { var f = frmDevReadShow.getClass(); f.iniForm(dev); return f; },
+                    () => frmDevMonitor.getClass(dev, true),
                 };
                 foreach (Func<Form> make in forms)
                 {
@@ -97,6 +101,7 @@ namespace Meter.Tests
             Assert.True(shown["frmPlanDetail"].Single() >= 3);
             Assert.Equal(2, shown["frmPriceGroup"].Count(n => n > 0));
             Assert.Contains(shown["frmProtocolDetail"], n => n > 0);
+            Assert.True(shown["frmDevList"].Single() >= 2);
         }
     }
 }
