@@ -35,11 +35,16 @@ namespace DevExpress.XtraTab
                 SizeMode = TabSizeMode.Fixed;
             }
         }
-        public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
+        public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set { SelectedTab = value; PageChanged(); } }
         public event TabPageChangedEventHandler SelectedPageChanged;
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
+            PageChanged();
+        }
+        // Mono's TabControl raises no SelectedIndexChanged before its handle exists, so the setter checks too.
+        void PageChanged()
+        {
             XtraTabPage prev = current ?? (TabCount > 0 ? TabPages[0] as XtraTabPage : null);
             current = SelectedTabPage;
             if (prev != current) SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, current));

@@ -4,7 +4,9 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraTab;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
@@ -102,6 +104,61 @@ namespace Meter.Tests
             Assert.Equal(2, shown["frmPriceGroup"].Count(n => n > 0));
             Assert.Contains(shown["frmProtocolDetail"], n => n > 0);
             Assert.True(shown["frmDevList"].Single() >= 2);
+        }
+            /// <summary>J19 edit: the boxes the form ticks from the plan's devices stay as they are (code that sets Checked raises no AfterCheckNode).</summary>
+        [Fact]
+        public void PlanEditTicksOnlyThePlansDevice()
+        {
+            Sql("INSERT INTO tcommchanel(ChanelName, ChanelType, IP, port) VALUES ('edit-ch', 1, '127.0.0.1', 502)");
+            Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, ChanelID) SELECT 1, 'DTSD三相电表', 'edit-d1', MAX(ChanelID) FROM tcommchanel");
+            Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, ChanelID) SELECT 2, 'DTSD三相电表', 'edit-d2', MAX(ChanelID) FROM tcommchanel");
+            var ticked = new List<string>();
+            DbFixture.RunSta(() =>
+            {
+                new frmMain_CB();
+                var add = new frmPlanDetail();
+                add.iniForm(new TPlan { PlanType = Cconfig.C_PLAN_TYPE_NORMAL }, Cconfig.C_FORM_STATUS_ADD);
+                add.Show();
+                DbFixture.Field<TextEdit>(add, "edtPlanName").Text = "edit-plan";
+                DbFixture.Field<ComboBoxEdit>(add, "cmbTimeRate").SelectedIndex = Cconfig.C_PLANTIME_TYPE_PER_MONTH;
+                DbFixture.Field<ComboBoxEdit>(add, "cmbTimeRateValue").SelectedIndex = 0;
+                Channel(add).Nodes[0].Checked = true;
+                DbFixture.Click(add, "btnOK_Click");
+                DataRow plan = MysqlHelper.GetDataSet(CSys_Global.mySQL_conn, CommandType.Text, "SELECT * FROM tplan WHERE PlanName='edit-plan'", null).Tables[0].Rows[0];
+                var upd = new frmPlanDetail();
+                upd.iniForm(new TPlan { PlanID = Convert.ToInt32(plan["PlanID"]), PlanName = "edit-plan", TimeRate = Cconfig.C_PLANTIME_TYPE_PER_MONTH, StartTime = DateTime.Today, PlanType = Cconfig.C_PLAN_TYPE_NORMAL }, Cconfig.C_FORM_STATUS_UPD);
+                upd.Show();
+                Application.DoEvents();
+                ticked.AddRange(All(Channel(upd).Nodes).Prepend(Channel(upd)).Where(n => n.Checked).Select(n => (string)n["NAME"]));
+                upd.Close();
+            });
+            Assert.Equal(new[] { "edit-d1" }, ticked);
+        }
+
+        static TreeListNode Channel(frmPlanDetail f)
+        {
+            return DbFixture.Field<TreeList>(f, "treeList_DevList").Nodes.Cast<TreeListNode>().Single(n => (string)n["NAME"] == "edit-ch");
+        }
+
+        /// <summary>J12: the history chart tab needs a one-day range; with two days the page change is put back, with its warning.</summary>
+        [Fact]
+        public void DeviceHistoryChartTabRefusesARangeOfTwoDays()
+        {
+            XtraTabPage page = null;
+            var msgs = DbFixture.RunSta(() =>
+            {
+                new frmMain_CB();
+                frmDevReadShow f = frmDevReadShow.getClass();
+                f.Show();
+                DbFixture.Field<DateEdit>(f, "dateEdit_Start").DateTime = DateTime.Today.AddDays(-1);
+                DbFixture.Field<DateEdit>(f, "dateEdit_End").DateTime = DateTime.Today;
+                XtraTabControl tabs = DbFixture.Field<XtraTabControl>(f, "xtraTabControl1");
+                tabs.SelectedTabPage = DbFixture.Field<XtraTabPage>(f, "xtraTabPage_Chart");
+                page = tabs.SelectedTabPage;
+                Assert.Same(DbFixture.Field<XtraTabPage>(f, "xtraTabPage_List"), page);
+                f.Close();
+            });
+            Assert.Equal(new[] { Cconfig.getStrText(1047) }, msgs);
         }
     }
 }
