@@ -555,6 +555,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             object v = GetValue(r, c);
             string fmt = c.DisplayFormat.FormatString;
             string text = v == null || v is DBNull ? "" : fmt.Contains("{0") ? string.Format(fmt, v) : fmt != "" && v is IFormattable f ? f.ToString(fmt, null) : v.ToString();
+            // A button-edit column with no value shows its button's caption, where a click opens the column's dialog.
+            if (text == "" && c.ColumnEdit is RepositoryItemButtonEdit b && b.GetType() == typeof(RepositoryItemButtonEdit) && b.Buttons.Count > 0) text = b.Buttons[0].Caption ?? "";
             if (CustomColumnDisplayText == null) return text;
             var e = new CustomColumnDisplayTextEventArgs(c, ListSourceIndex(r), v, text);
             CustomColumnDisplayText(this, e);
