@@ -495,7 +495,7 @@ namespace org.fennolor.soft
                 CToolunit.showMessHint(Cconfig.getStrText(1006));
 
                 //关闭设备选值界面
-                if (org.fennolor.soft.Forms.frmDevReadShow.getClass() != null)
+                if (org.fennolor.soft.Forms.frmDevReadShow.m_frm != null)
                 {
                     org.fennolor.soft.Forms.frmDevReadShow.getClass().Close();
                 }

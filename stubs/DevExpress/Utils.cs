@@ -83,12 +83,12 @@ namespace DevExpress.Utils
         public ToolTipControllerShowEventArgs CreateShowArgs() { return new ToolTipControllerShowEventArgs(); }
         public void ShowHint(ToolTipControllerShowEventArgs args, Point screenPoint)
         {
-            Form f = Form.ActiveForm;
+            Form f = Form.ActiveForm ?? (Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null);   // no window manager: no active form
             if (f == null) return;
             tip.ToolTipTitle = args.Title;
-            tip.Show(args.ToolTip, f, f.PointToClient(screenPoint + new Size(16, 16)));
+            tip.Show(args.ToolTip, f, f.PointToClient(screenPoint + new Size(16, 16)), 5000);
         }
-        public void HideHint() { if (Form.ActiveForm != null) tip.Hide(Form.ActiveForm); }
+        public void HideHint() { Form f = Form.ActiveForm ?? (Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null); if (f != null) tip.Hide(f); }
     }
 
     public class WorkspaceManager : Component

@@ -1,11 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using org.fennolor.soft;
+using org.fennolor.soft.Communication;
 using org.fennolor.soft.DB;
 using org.fennolor.soft.Forms;
 using org.fennolor.soft.myControl;
@@ -38,6 +42,23 @@ namespace Meter.Tests
         }
     }
 
+    /// <summary>
+    /// The UI thread's context in a test (Mono's WinForms context marshals to the first thread that made one):
+    /// what the reading threads send waits until Run is called on the test's UI thread.
+    /// </summary>
+    class PumpContext : SynchronizationContext
+    {
+        static readonly System.Collections.Concurrent.ConcurrentQueue<Action> s_Queue = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+        public override void Post(SendOrPostCallback d, object state) { s_Queue.Enqueue(() => d(state)); }
+        public override void Send(SendOrPostCallback d, object state)
+        {
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            s_Queue.Enqueue(() => { try { d(state); } finally { done.Set(); } });
+            done.Wait();
+        }
+        public static void Run() { while (s_Queue.TryDequeue(out Action a)) a(); }
+    }
+
     /// <summary>J6-J13, J15, J23: channels, devices, reading and monitoring against the meter stand-in.</summary>
     [Collection("db")]
     public class DeviceTests : IClassFixture<MeterLine>
@@ -64,6 +85,51 @@ namespace Meter.Tests
             t.Start();
         }
 
+        /// <summary>Calls a form's handler (a bar item click gets null arguments).</summary>
+        static void Call(object o, string name)
+        {
+            System.Reflection.MethodInfo m = o.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+            m.Invoke(o, new object[m.GetParameters().Length]);
+        }
+
+        /// <summary>Clicks a job button of the device list and runs the job's results here until each checked row has one.</summary>
+        static int[] Job(frmDevList f, string handler, DataTable dt)
+        {
+            SynchronizationContext.SetSynchronizationContext(new PumpContext());
+            Call(f, handler);
+            for (int i = 0; i < 500 && Status(dt).Contains(255); i++) { Application.DoEvents(); PumpContext.Run(); Thread.Sleep(20); }
+            return Status(dt);
+        }
+
+        /// <summary>The main window with its tree built.</summary>
+        static frmMain_CB Main()
+        {
+            frmMain_CB main = new frmMain_CB();
+            main.refreshTree_Main("Project_Node", null);
+            return main;
+        }
+
+        static int Dev(string name, int addr, int chanelID, int dpid = 0)
+        {
+            int id = CDevDB.getClass().appendDev(new TDev { devName = name, devAddress = addr, devModel = "DTSD三相电表", DPID = dpid, chanelID = chanelID, Devdescription = "" });
+            CreadDataDB.getClass().saveInitReadDataDB(dpid, id);
+            return id;
+        }
+
+        /// <summary>The device list of a channel, its rows checked as a user ticks them.</summary>
+        static DataTable List(int chanelID, out frmDevList f, params string[] check)
+        {
+            f = frmDevList.getClass();
+            f.showData(chanelID, "");
+            f.Show();
+            DataTable dt = (DataTable)F<GridControl>(f, "gridControl1").DataSource;
+            HashSet<DataRow> sel = F<HashSet<DataRow>>(F<GridView>(f, "gridView_DevList"), "selected");
+            foreach (DataRow r in dt.Rows) if (check.Contains(r["DevName"].ToString())) sel.Add(r);
+            return dt;
+        }
+
+        static int[] Status(DataTable dt) { return dt.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["RevStatus"])).ToArray(); }
+
         /// <summary>A TCP channel on the stand-in and an RS485 channel on its pty, open in the pool.</summary>
         TCommChanel[] Chanels(string name)
         {
@@ -84,7 +150,7 @@ namespace Meter.Tests
             int tcpID = 0, rtuID = 0;
             var msgs = DbFixture.RunSta(() =>
             {
-                frmMain_CB main = new frmMain_CB();
+                frmMain_CB main = Main();
                 WhenShown<frmCommChanel>(f =>
                 {
                     F<TextBox>(f, "edtChanelName").Text = "J6-tcp";
@@ -128,12 +194,249 @@ namespace Meter.Tests
         }
 
         [Fact]
+        public void J7_DeviceListBrowseSearchRefresh()
+        {
+            DbFixture.RunSta(() =>
+            {
+                Main();
+                int ch = Chanels("J7")[0].chanelID;
+                Dev("J7-a", 1, ch);
+                Dev("J7-b", 2, ch);
+                DataTable dt = List(ch, out frmDevList f);
+                Assert.Equal(new[] { "J7-a", "J7-b" }, dt.Rows.Cast<DataRow>().Select(r => r["DevName"].ToString()));
+                F<DevExpress.XtraBars.BarEditItem>(f, "edtFiter").EditValue = "7-b";
+                Call(f, "barBtnQ_ItemClick");
+                Assert.Equal("J7-b", ((DataTable)F<GridControl>(f, "gridControl1").DataSource).Rows.Cast<DataRow>().Single()["DevName"]);
+                Call(f, "barBtnRefesh_ItemClick");
+                Assert.Equal(2, ((DataTable)F<GridControl>(f, "gridControl1").DataSource).Rows.Count);
+                f.showData(0, "");
+                Assert.Equal(2, ((DataTable)F<GridControl>(f, "gridControl1").DataSource).Select("DevName LIKE 'J7-%'").Length);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void J8_AddEditDeviceTheEleventhRefusedByTheLicence()
+        {
+            MysqlHelper.ExecuteNonQuery(CSys_Global.mySQL_conn, CommandType.Text, "CREATE TABLE j8_keep AS SELECT * FROM tdev; DELETE FROM tdev", null);
+            try
+            {
+                var msgs = DbFixture.RunSta(() =>
+                {
+                    Main();
+                    int ch = Chanels("J8")[0].chanelID;
+                    ProtocolTests.BuildProtocol("j8", new[] { "00 00" });
+                    List(ch, out frmDevList f);
+                    WhenShown<frmDevParam>(p =>
+                    {
+                        for (int i = 1; i <= 11; i++)
+                        {
+                            F<TextBox>(p, "edtDevName").Text = "J8-" + i;
+                            F<ComboBox>(p, "cmbDevModel").SelectedIndex = 0;
+                            ComboBox dp = F<ComboBox>(p, "cmbProtocolGropID");
+                            dp.SelectedIndex = dp.Items.IndexOf("j8");
+                            F<DevExpress.XtraEditors.SpinEdit>(p, "edtAddress").Text = i.ToString();
+                            DbFixture.Click(p, "btnOK_Click");
+                        }
+                        p.Close();
+                    });
+                    Call(f, "barBtnAdd_ItemClick");
+                    DataTable dt = (DataTable)F<GridControl>(f, "gridControl1").DataSource;
+                    Assert.Equal(10, dt.Rows.Count);
+                    F<GridView>(f, "gridView_DevList").FocusedRowHandle = 1;
+                    WhenShown<frmDevParam>(p =>
+                    {
+                        F<TextBox>(p, "edtDevName").Text = "J8-second";
+                        DbFixture.Click(p, "btnOK_Click");
+                    });
+                    Call(f, "barBtnUpdDev_ItemClick");
+                    f.Close();
+                });
+                Assert.Equal(new[] { "添加协议成功！", "添加协议分组成功！" }.Concat(Enumerable.Repeat("添加设备成功！是否继续添加？", 10)).Concat(new[] { "未注册版本最多只能添加10台设备！", "保存成功！" }), msgs.Where(m => !m.Contains("DevModelPIC")));   // the test host has no model pictures
+                Assert.Equal(new[] { "J8-1", "J8-second" }, Q("SELECT DevName FROM tdev ORDER BY DevID LIMIT 2").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                Assert.Equal(10, Q("SELECT * FROM tdevreaddata r JOIN tdev d ON d.DevID = r.DevID").Rows.Count);
+            }
+            finally
+            {
+                MysqlHelper.ExecuteNonQuery(CSys_Global.mySQL_conn, CommandType.Text, "DELETE FROM tdev; INSERT INTO tdev SELECT * FROM j8_keep; DROP TABLE j8_keep", null);
+            }
+        }
+
+        [Fact]
+        public void J9_DeleteTheCheckedDevicesWithTheirData()
+        {
+            int keep = 0, gone = 0;
+            var msgs = DbFixture.RunSta(() =>
+            {
+                Main();
+                int ch = Chanels("J9")[0].chanelID;
+                int dpid = ProtocolTests.BuildProtocol("j9", new[] { "00 00" });
+                gone = Dev("J9-gone", 1, ch, dpid);
+                keep = Dev("J9-keep", 2, ch, dpid);
+                DataTable dt = List(ch, out frmDevList f, "J9-gone");
+                Call(f, "barBtnDelDev_ItemClick");
+                Assert.Equal("J9-keep", ((DataTable)F<GridControl>(f, "gridControl1").DataSource).Rows.Cast<DataRow>().Single()["DevName"]);
+                f.Close();
+            });
+            Assert.Equal(new[] { "添加协议成功！", "添加协议分组成功！", "确定要删除选中的设备吗？", "删除设备成功！" }, msgs);
+            Assert.Empty(Q("SELECT * FROM tdev WHERE DevID = " + gone).Rows);
+            Assert.Empty(Q("SELECT * FROM tdevreaddata WHERE DevID = " + gone).Rows);
+            Assert.Single(Q("SELECT * FROM tdevreaddata WHERE DevID = " + keep).Rows);
+        }
+
+        [Fact]
+        public void J10_TestConnectionFailsForAUnitTheStandInDoesNotServe()
+        {
+            int[] status = null;
+            var msgs = DbFixture.RunSta(() =>
+            {
+                Main();
+                foreach (TCommChanel ch in Chanels("J10"))
+                {
+                    Dev("J10-1-" + ch.ChanelType, 1, ch.chanelID);
+                    Dev("J10-9-" + ch.ChanelType, 9, ch.chanelID);
+                    DataTable dt = List(ch.chanelID, out frmDevList f, "J10-1-" + ch.ChanelType, "J10-9-" + ch.ChanelType);
+                    status = Job(f, "barBtnTestConnect_ItemClick", dt).Concat(status ?? new int[0]).ToArray();
+                    f.Close();
+                }
+            });
+            // RS485: no answer (2); TCP: the gateway's exception reply (3)
+            Assert.Equal(new[] { 1, 2, 1, 3 }, status);
+            Assert.Equal(new[] { "通讯测试完成！", "通讯测试完成！" }, msgs);
+        }
+
+        [Fact]
+        public void J11_ReadMetersNowStoresTheMetersValues()
+        {
+            int dev = 0;
+            int[] status = null;
+            DbFixture.RunSta(() =>
+            {
+                Main();
+                int ch = Chanels("J11")[0].chanelID;
+                int dpid = ProtocolTests.BuildProtocol("j11", new[] { "00 06", "00 08", "00 0A" }, new[] { "00 46" });
+                dev = Dev("J11-1", 1, ch, dpid);
+                Dev("J11-9", 9, ch, dpid);
+                DataTable dt = List(ch, out frmDevList f, "J11-1", "J11-9");
+                status = Job(f, "barBtnExcuteRead_ItemClick", dt);
+                f.Close();
+            });
+            Assert.Equal(new[] { 1, 3 }, status);
+            var v = Q("SELECT FirstAddr, Value FROM tdevreaddata WHERE DevID = " + dev).Rows.Cast<DataRow>().ToDictionary(r => r[0].ToString(), r => double.Parse(r[1].ToString()));
+            Assert.All(new[] { "00 06", "00 08", "00 0A" }, a => Assert.InRange(v[a], 3, 6.5));
+            Assert.InRange(v["00 46"], 49.9, 50.1);
+            Assert.Equal(4, Q("SELECT * FROM tdevreaddatahis WHERE DevID = " + dev).Rows.Count);
+        }
+
+        [Fact]
+        public void J12_DevicePageReadNowLatestHistoryAndEnergy()
+        {
+            int dev = 0;
+            DataTable last = null, his = null, dl = null, left = null;
+            var msgs = DbFixture.RunSta(() =>
+            {
+                Main();
+                int ch = Chanels("J12")[0].chanelID;
+                int dpid = ProtocolTests.BuildProtocol("j12", new[] { "00 00" }, new[] { "00 48" });
+                dev = Dev("J12-1", 1, ch, dpid);
+                frmDevReadShow f = frmDevReadShow.getClass();
+                f.iniForm(CDevDB.getClass().getDev(dev));
+                f.Show();
+                Call(f, "barBtnRead_ItemClick");
+                Thread.Sleep(1100);
+                Call(f, "barBtnRead_ItemClick");
+                last = (DataTable)F<GridControl>(f, "gridControl_ReadData").DataSource;
+                Call(f, "btn_Q_Click");
+                his = ((DataTable)F<GridControl>(f, "gridControl_His").DataSource).Copy();
+                string file = Path.Combine(Path.GetTempPath(), "j12-" + dev + ".xls");
+                F<GridView>(f, "gridView_His").Export(DevExpress.XtraPrinting.ExportTarget.Xls, file);
+                Assert.True(new FileInfo(file).Length > 0);
+                File.Delete(file);
+                CDevElectricityDB.getClass().calcElectricityForDevID(dev, DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Month);
+                F<DevExpress.XtraEditors.ComboBoxEdit>(f, "cmbSelYear").SelectedIndex = 3;
+                Call(f, "btnQ_DL_Click");
+                dl = (DataTable)F<GridControl>(f, "gridControl_UseDL").DataSource;
+                Call(f, "btn_del_Click");
+                left = (DataTable)F<GridControl>(f, "gridControl_His").DataSource;
+                f.Close();
+            });
+            Assert.Empty(msgs.Where(m => !m.StartsWith("添加协议") && !m.Contains("DevModelPIC")));
+            Assert.True(CDevDB.getClass().getDev(dev).lastsate);
+            Assert.InRange(double.Parse(last.Select("FirstAddr = '00 00'")[0]["Value"].ToString()), 225, 235);
+            Assert.Equal(4, his.Rows.Count);
+            double[] kWh = his.Select("FirstAddr = '00 48'", "ReadTime").Select(r => double.Parse(r["Value"].ToString())).ToArray();
+            Assert.True(kWh[1] > kWh[0]);
+            DataRow e = dl.Select("FirstAddr = '00 48'").Single();
+            Assert.Equal(kWh[1], Convert.ToDouble(e["EndValue"]), 1);
+            Assert.Equal(Convert.ToDouble(e["EndValue"]) - Convert.ToDouble(e["StartValue"]), Convert.ToDouble(e["DValue"]), 1);
+            Assert.Empty(left.Rows);
+        }
+
+        [Fact]
+        public void J13_LiveMonitorValuesAndChartMove()
+        {
+            double[][] points = null;
+            var msgs = DbFixture.RunSta(() =>
+            {
+                Main();
+                TCommChanel rtu = Chanels("J13")[1];
+                TDev dev = CDevDB.getClass().getDev(Dev("J13-3", 3, rtu.chanelID));
+                frmDevMonitor f = frmDevMonitor.getClass(dev, true);
+                f.Show();
+                SynchronizationContext.SetSynchronizationContext(new PumpContext());
+                WindowsFormsSynchronizationContext.AutoInstall = false;   // the question box would put Mono's context back
+                Call(f, "btnMonitorSW_ItemClick");
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                DevExpress.XtraCharts.ChartControl chart = F<DevExpress.XtraCharts.ChartControl>(f, "chartControl_Monitor");
+                for (int i = 0; i < 250 && chart.Series[0].Points.Count < 3; i++) { Application.DoEvents(); PumpContext.Run(); Thread.Sleep(20); }
+                Call(f, "btnMonitorSW_ItemClick");
+                points = chart.Series.Cast<DevExpress.XtraCharts.Series>().Select(se => se.Points.Cast<DevExpress.XtraCharts.SeriesPoint>().Select(p => p.Values[0]).ToArray()).ToArray();
+                f.Close();
+            });
+            Assert.Equal(new[] { "启动实时监控将停止所有抄表计划，是否继续？" }, msgs);
+            Assert.Equal(18, points.Length);
+            Assert.True(points[0].Length >= 3);
+            Assert.All(points.Take(3), v => Assert.All(v, x => Assert.InRange(x, 225, 235)));
+            Assert.All(points.Skip(15), v => Assert.All(v, x => Assert.InRange(x, 0.9, 1)));
+            Assert.True(points[0].Distinct().Count() > 1);
+        }
+
+        [Fact]
+        public void J15_ChosenValuesShownOnTheDevicePanel()
+        {
+            ListView values = null;
+            DbFixture.RunSta(() =>
+            {
+                frmMain_CB main = Main();
+                int ch = Chanels("J15")[0].chanelID;
+                int dpid = ProtocolTests.BuildProtocol("j15", new[] { "00 00", "00 02" }, new[] { "00 46" });
+                int dev = Dev("J15-1", 1, ch, dpid);
+                CPlanDev pd = new CPlanDev { devID = dev, DPID = dpid, chanelID = ch, devAddress = 1 };
+                CSys_Global.getClass().getReadMeter().ReadDevData_ALL(ref pd, Cconfig.C_PLAN_TYPE_NORMAL);
+                main.TabShow_DevParam(CDevDB.getClass().getDev(dev));
+                WhenShown<frmShowReadDataSetSel>(f =>
+                {
+                    DevExpress.XtraTreeList.TreeList tree = F<DevExpress.XtraTreeList.TreeList>(f, "treeList_Protocol");
+                    tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().SelectMany(n => n.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>())
+                        .Single(n => ((DataRowView)tree.GetDataRecordByNode(n))["FirstAddr"].ToString() == "00 02").Checked = true;
+                    DbFixture.Click(f, "btnOK_Click");
+                });
+                DbFixture.Click(main, "btnDevValueSel_Click");
+                values = F<ListView>(main, "lvDevValue");
+            });
+            ListViewItem item = values.Items.Cast<ListViewItem>().Single();
+            Assert.Equal("B相电压", item.SubItems[0].Text);
+            Assert.InRange(double.Parse(item.SubItems[1].Text), 225, 235);
+            Assert.Equal("V", item.SubItems[2].Text);
+        }
+
+        [Fact]
         public void J23_TheSameReadsOverTheRS485Line()
         {
             int dev = 0;
             DbFixture.RunSta(() =>
             {
-                new frmMain_CB();
+                Main();
                 int dpid = ProtocolTests.BuildProtocol("j23", new[] { "00 00", "00 02", "00 04" }, new[] { "00 48" });
                 TCommChanel rtu = Chanels("J23")[1];
                 dev = CDevDB.getClass().appendDev(new TDev { devName = "J23-dev", devAddress = 2, devModel = "DTSD三相电表", DPID = dpid, chanelID = rtu.chanelID, Devdescription = "" });

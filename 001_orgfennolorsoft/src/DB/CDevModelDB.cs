@@ -14,7 +14,7 @@ namespace org.fennolor.soft.DB
     {
         private static CDevModelDB m_DevModelDB = null;
         private MySqlConnection m_MySQLConn = null;
-        const string m_OtherPIC = "\\DevModelPIC\\OtherDev.JPG";
+        const string m_OtherPIC = "/DevModelPIC/OtherDev.JPG";
 
         /// <summary>
         ///  设置1访问数据库对象

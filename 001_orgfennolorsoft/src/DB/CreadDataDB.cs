@@ -214,7 +214,7 @@ namespace org.fennolor.soft.DB
         /// <returns></returns>
         public bool delReadDataHisByDevID(int iDevID, DateTime dt1, DateTime dt2)
         {
-            string str = "  delete  from tdevreaddatahis where DevID = {0} and ReadTime>='{1}' and ReadTime<='{2}'   ";
+            string str = "  delete  from tdevreaddatahis where DevID = {0} and ReadTime>='{1:yyyy-MM-dd 00:00:00}' and ReadTime<='{2:yyyy-MM-dd 23:59:59}'   ";
             if (dt1 < dt2)
             {
                 str = string.Format(str, iDevID, dt1, dt2);

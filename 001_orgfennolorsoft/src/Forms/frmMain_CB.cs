@@ -63,6 +63,7 @@ namespace org.fennolor.soft.Forms
             treeView_Main.AfterExpand += treeView_Main_AfterExpand;
             treeView_Main.ContextMenuStrip = menuTree;
             menuTree.Opening += menuTree_Opening;
+            treeView_Main.NodeMouseDoubleClick += (s, e) => treeActExcute(e.Node);
             lvDevValue.Dock = DockStyle.Bottom;
             lvDevValue.Height = 160;
             lvDevValue.View = View.Details;
@@ -133,6 +134,9 @@ namespace org.fennolor.soft.Forms
             addMenuItem(menuSys, "数据库连接设置", () => { frmDBConnSet frm = frmDBConnSet.getClass(); frm.iniForm(Cconfig.gMySQL_Config); frm.ShowDialog(); });
             addMenuItem(menuSys, "数据库备份/还原", () => frmDbManage.getClass().ShowDialog());
             addMenuItem(menuSys, "退出", () => Close());
+            ToolStripMenuItem menuDev = addMenu("设备");
+            addMenuItem(menuDev, "添加通道", () => showChanelForm(Cconfig.C_FORM_STATUS_ADD, new TCommChanel()));
+            addMenuItem(menuDev, "全部设备", () => showDevList(0));
             addMenuItem(addMenu("协议"), "设备协议", () => ShowMDIChild(frmDPProtocolList.getClass()));
             ToolStripMenuItem menuFee = addMenu("收费");
             addMenuItem(menuFee, "区域用户", () => ShowMDIChild(Forms_ec.frmTree_EC.getClass(this)));
@@ -238,14 +242,47 @@ namespace org.fennolor.soft.Forms
             if (node != null && node.Level == 0)
             {
                 menuTree.Items.Add("添加通道", null, (s, a) => showChanelForm(Cconfig.C_FORM_STATUS_ADD, new TCommChanel()));
+                menuTree.Items.Add("全部设备", null, (s, a) => showDevList(0));
             }
             else if (node != null && node.Level == 1)
             {
                 int chanelID = (int)((CNodeData)node.Tag).value;
                 menuTree.Items.Add("修改通道", null, (s, a) => showChanelForm(Cconfig.C_FORM_STATUS_UPD, CcommChanelDB.getClass().getCommChanelByID(chanelID)));
                 menuTree.Items.Add("删除通道", null, (s, a) => delChanel(chanelID));
+                menuTree.Items.Add("设备列表", null, (s, a) => showDevList(chanelID));
+            }
+            else if (node != null)
+            {
+                menuTree.Items.Add("设备数据", null, (s, a) => treeActExcute(node));
             }
             e.Cancel = menuTree.Items.Count == 0;
+        }
+
+        /// <summary>
+        /// 双击：通道节点打开设备列表，设备节点打开设备数据页
+        /// </summary>
+        private void treeActExcute(TreeNode node)
+        {
+            if (node.Level == 1)
+            {
+                showDevList((int)((CNodeData)node.Tag).value);
+            }
+            else if (node.Level == 2)
+            {
+                frmDevReadShow frm = frmDevReadShow.getClass();
+                frm.iniForm(CDevDB.getClass().getDev((int)((CNodeData)node.Tag).value));
+                ShowMDIChild(frm);
+            }
+        }
+
+        /// <summary>
+        /// 设备列表：chanelID 为 0 时全部设备
+        /// </summary>
+        public void showDevList(int chanelID)
+        {
+            frmDevList frm = frmDevList.getClass();
+            frm.showData(chanelID, "");
+            ShowMDIChild(frm);
         }
 
         /// <summary>
