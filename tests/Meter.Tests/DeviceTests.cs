@@ -25,11 +25,11 @@ namespace Meter.Tests
     {
         public MeterSim.Program Sim;
         public string Pty = "/dev/ttyUSB-mt" + Process.GetCurrentProcess().Id;
+        string simPty = Path.Combine(Path.GetTempPath(), "mt" + Process.GetCurrentProcess().Id);
         Process m_Socat;
 
         public MeterLine()
         {
-            string simPty = Path.Combine(Path.GetTempPath(), "mt" + Process.GetCurrentProcess().Id);
             m_Socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={Pty} pty,raw,echo=0,link={simPty}") { UseShellExecute = false });
             for (int i = 0; i < 50 && !(File.Exists(Pty) && File.Exists(simPty)); i++) Thread.Sleep(100);
             Sim = new MeterSim.Program(0, simPty, new[] { 1, 2, 3 });
@@ -39,6 +39,8 @@ namespace Meter.Tests
         {
             Sim.Stop();
             m_Socat.Kill();
+            File.Delete(Pty);
+            File.Delete(simPty);
         }
     }
 
