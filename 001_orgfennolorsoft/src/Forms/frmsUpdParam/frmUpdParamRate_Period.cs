@@ -130,7 +130,7 @@ namespace org.fennolor.soft.Forms.frmsUpdParam
             this.xtraTabControl1.Location = new System.Drawing.Point(26, 12);
             this.xtraTabControl1.Name = "xtraTabControl1";
             this.xtraTabControl1.SelectedTabPage = this.xtraTabPage_UpdParam;
-            this.xtraTabControl1.Size = new System.Drawing.Size(361, 330);
+            this.xtraTabControl1.Size = new System.Drawing.Size(361, 280);
             this.xtraTabControl1.TabIndex = 0;
             this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
             this.xtraTabPage_UpdParam});
@@ -140,7 +140,7 @@ namespace org.fennolor.soft.Forms.frmsUpdParam
             this.xtraTabPage_UpdParam.Controls.Add(this.lb_Period);
             this.xtraTabPage_UpdParam.Controls.Add(this.lb_Rate);
             this.xtraTabPage_UpdParam.Name = "xtraTabPage_UpdParam";
-            this.xtraTabPage_UpdParam.Size = new System.Drawing.Size(355, 299);
+            this.xtraTabPage_UpdParam.Size = new System.Drawing.Size(355, 249);
             this.xtraTabPage_UpdParam.Text = "修改参数";
             // 
             // lb_Period
@@ -177,7 +177,7 @@ namespace org.fennolor.soft.Forms.frmsUpdParam
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(281, 354);
+            this.btnCancel.Location = new System.Drawing.Point(281, 304);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(100, 38);
             this.btnCancel.TabIndex = 15;
@@ -186,7 +186,7 @@ namespace org.fennolor.soft.Forms.frmsUpdParam
             // 
             // btnOK
             // 
-            this.btnOK.Location = new System.Drawing.Point(175, 354);
+            this.btnOK.Location = new System.Drawing.Point(175, 304);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(100, 38);
             this.btnOK.TabIndex = 14;
@@ -197,7 +197,7 @@ namespace org.fennolor.soft.Forms.frmsUpdParam
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(414, 404);
+            this.ClientSize = new System.Drawing.Size(414, 354);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.xtraTabControl1);
