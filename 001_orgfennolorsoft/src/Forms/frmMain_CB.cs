@@ -232,7 +232,7 @@ namespace org.fennolor.soft.Forms
         }
 
         /// <summary>
-        /// 树的右键菜单：根节点 添加通道/全部设备，通道节点 修改/删除通道、设备列表
+        /// 树的右键菜单：根节点 添加通道/全部设备，通道节点 修改/删除通道、设备列表，设备节点 设备数据
         /// </summary>
         private void menuTree_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
