@@ -356,6 +356,9 @@ namespace Meter.Tests
                 File.Delete(file);
                 CDevElectricityDB.getClass().calcElectricityForDevID(dev, DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Month);
                 F<DevExpress.XtraEditors.ComboBoxEdit>(f, "cmbSelYear").SelectedIndex = 3;
+                var month = F<DevExpress.XtraEditors.ComboBoxEdit>(f, "cmbMonth");
+                month.SelectedIndex = DateTime.Now.Month;
+                Assert.Equal(DateTime.Now.Month + "月", month.Text);
                 Call(f, "btnQ_DL_Click");
                 dl = (DataTable)F<GridControl>(f, "gridControl_UseDL").DataSource;
                 Call(f, "btn_del_Click");

@@ -946,6 +946,7 @@ namespace org.fennolor.soft.Forms
       xtraTabPage_DL_Chart.Text = xtraTabPage_Chart.Text;
 
       strList = Cconfig.getMonthStrList();
+      strList.Insert(0, "【ALL】");
       cmbMonth.Properties.Items.Clear();
       foreach(string s in strList)
       {
