@@ -190,6 +190,8 @@ namespace org.fennolor.soft
             fm.showData(DPID, sName);
             fm.Show();
             fm.Focus();
+            // Under Mono, Focus does not bring an MDI child that is already open to the front.
+            fm.Activate();
         }
 
         private void barBtnAdd_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
