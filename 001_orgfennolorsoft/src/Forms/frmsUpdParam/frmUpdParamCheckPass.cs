@@ -11,17 +11,8 @@ namespace org.fennolor.soft.Forms.frmsUpdParam
     /// opens the meter for writes. The meter refuses a wrong password, and the dialog then does not
     /// return OK.
     /// </summary>
-    public class frmUpdParamCheckPass : System.Windows.Forms.Form
+    public class frmUpdParamCheckPass : frmUpdParamBase
     {
-        TDev currDev;
-
-        CReadmeter m_Readmeter = new CReadmeter();
-
-        private System.ComponentModel.IContainer components = null;
-        private DevExpress.XtraEditors.SimpleButton btnCancel;
-        private DevExpress.XtraEditors.SimpleButton btnOK;
-        private DevExpress.XtraTab.XtraTabControl xtraTabControl1;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage_Pass;
         private DevExpress.XtraEditors.TextEdit edtPass;
         private System.Windows.Forms.Label lb_Pass;
 
@@ -36,11 +27,6 @@ namespace org.fennolor.soft.Forms.frmsUpdParam
             frmUpdParamCheckPass frm = new frmUpdParamCheckPass();
             frm.currDev = dev;
             return frm;
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            this.Close();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -65,18 +51,8 @@ namespace org.fennolor.soft.Forms.frmsUpdParam
             TCommandData m_commandData = CDevConfig.getClass().getCommandData(currDev, devParam);
 
             byte[] data = CProtocollibDB.getDataFormatBuf(devParam.Format, edtPass.Text.Trim());
-            if (data == null)
-                return;
-
-            byte ret = m_Readmeter.WriteDevData_One(currDev.chanelID, currDev.devID, m_commandData, data);
-            if (ret == 1)
-            {
+            if (data != null && writeData(m_commandData, data))
                 this.DialogResult = DialogResult.OK;
-            }
-            else
-            {
-                CToolunit.showMessHintWarning(CChanelPool.getChanelError(ret));
-            }
         }
 
         private void edtPass_KeyPress(object sender, KeyPressEventArgs e)
@@ -87,72 +63,18 @@ namespace org.fennolor.soft.Forms.frmsUpdParam
             }
         }
 
-        public void initControlCaption()
+        public override void initControlCaption()
         {
-            this.xtraTabPage_Pass.Text = Cconfig.getStrText(3261);
+            this.xtraTabPage_UpdParam.Text = Cconfig.getStrText(3261);
             this.lb_Pass.Text = Cconfig.getStrText(3186);
             btnOK.Text = Cconfig.getStrText(2001);
             btnCancel.Text = Cconfig.getStrText(3158);
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
-            this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
-            this.btnOK = new DevExpress.XtraEditors.SimpleButton();
-            this.xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
-            this.xtraTabPage_Pass = new DevExpress.XtraTab.XtraTabPage();
             this.edtPass = new DevExpress.XtraEditors.TextEdit();
             this.lb_Pass = new System.Windows.Forms.Label();
-            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).BeginInit();
-            this.xtraTabControl1.SuspendLayout();
-            this.xtraTabPage_Pass.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.edtPass.Properties)).BeginInit();
-            this.SuspendLayout();
-            // 
-            // btnCancel
-            // 
-            this.btnCancel.Location = new System.Drawing.Point(244, 131);
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new System.Drawing.Size(100, 38);
-            this.btnCancel.TabIndex = 3;
-            this.btnCancel.Text = "取消";
-            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
-            // 
-            // btnOK
-            // 
-            this.btnOK.Location = new System.Drawing.Point(138, 131);
-            this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new System.Drawing.Size(100, 38);
-            this.btnOK.TabIndex = 2;
-            this.btnOK.Text = "确定";
-            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
-            // 
-            // xtraTabControl1
-            // 
-            this.xtraTabControl1.Location = new System.Drawing.Point(24, 12);
-            this.xtraTabControl1.Name = "xtraTabControl1";
-            this.xtraTabControl1.SelectedTabPage = this.xtraTabPage_Pass;
-            this.xtraTabControl1.Size = new System.Drawing.Size(325, 110);
-            this.xtraTabControl1.TabIndex = 0;
-            this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
-            this.xtraTabPage_Pass});
-            // 
-            // xtraTabPage_Pass
-            // 
-            this.xtraTabPage_Pass.Controls.Add(this.edtPass);
-            this.xtraTabPage_Pass.Controls.Add(this.lb_Pass);
-            this.xtraTabPage_Pass.Name = "xtraTabPage_Pass";
-            this.xtraTabPage_Pass.Size = new System.Drawing.Size(319, 79);
-            this.xtraTabPage_Pass.Text = "权限验证";
             // 
             // edtPass
             // 
@@ -171,27 +93,9 @@ namespace org.fennolor.soft.Forms.frmsUpdParam
             this.lb_Pass.Name = "lb_Pass";
             this.lb_Pass.TabIndex = 0;
             this.lb_Pass.Text = "密码：";
-            // 
-            // frmUpdParamCheckPass
-            // 
+            this.iniPage(110, this.btnOK_Click, this.edtPass, this.lb_Pass);
             this.AcceptButton = this.btnOK;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(373, 176);
-            this.Controls.Add(this.btnCancel);
-            this.Controls.Add(this.btnOK);
-            this.Controls.Add(this.xtraTabControl1);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-            this.Name = "frmUpdParamCheckPass";
-            this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "权限验证";
-            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).EndInit();
-            this.xtraTabControl1.ResumeLayout(false);
-            this.xtraTabPage_Pass.ResumeLayout(false);
-            this.xtraTabPage_Pass.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.edtPass.Properties)).EndInit();
-            this.ResumeLayout(false);
         }
     }
 }
