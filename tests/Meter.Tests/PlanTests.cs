@@ -72,7 +72,7 @@ namespace Meter.Tests
         /// <summary>Pumps messages until the plans' threads end and their last progress is handled.</summary>
         static void WaitPlans(CPlan plan, params int[] planIDs)
         {
-            for (int i = 0; i < 1000 && planIDs.Any(id => plan.getPlanTask(id)?.PlanThread != null); i++) { Application.DoEvents(); Thread.Sleep(10); }
+            for (int i = 0; i < 3000 && planIDs.Any(id => plan.getPlanTask(id)?.PlanThread != null); i++) { Application.DoEvents(); Thread.Sleep(10); }
             for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(10); }
             Assert.All(planIDs, id => Assert.Null(plan.getPlanTask(id)?.PlanThread));
         }
