@@ -275,7 +275,7 @@ namespace TreeMap.Tests {
 			Assert.Equal(DXLicenseType.Trial, license.LicType);
 			new TreeMapControl().Dispose();
 			new TreeMapControl().Dispose();
-			Assert.Single(Application.OpenForms.Cast<Form>(), f => f.Text == "The XtraTreeMap Suite");
+			Assert.Single(Application.OpenForms.Cast<Form>(), f => f.Controls.OfType<Label>().Any(l => l.Text.Contains("trial version")));
 		}
 	}
 }
