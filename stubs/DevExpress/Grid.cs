@@ -397,10 +397,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (view != null) view.ListChanged -= OnListChanged;
             dataSource = source;
-            view = source as DataView ?? (source as DataTable)?.DefaultView;
-            if (view != null && source is DataTable)
+            view = source as DataView;
+            if (source is DataTable table)
             {
-                view = new DataView((DataTable)source);
+                view = new DataView(table);
                 view.Sort = string.Join(",", SortInfo.Where(s => view.Table.Columns.Contains(s.Column.FieldName))
                     .Select(s => "[" + s.Column.FieldName + "]" + (s.Order == ColumnSortOrder.Descending ? " DESC" : "")));
             }
