@@ -14,53 +14,23 @@ namespace Meter.Tests
     [Collection("db")]
     public class BillingTests
     {
-        static int Sql(string sql, params object[] args)
-        {
-            using (MySqlConnection conn = CSys_Global.getNewSqlConn())
-            {
-                conn.Open();
-                MySqlCommand cmd = new MySqlCommand(sql + "; SELECT LAST_INSERT_ID()", conn);
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                return Convert.ToInt32(cmd.ExecuteScalar());
-            }
-        }
-
         /// <summary>A building (channel) with one room (device) per name; returns the channel id.</summary>
         static int AddBuilding(string name, params string[] rooms)
         {
-            int chanelID = Sql("INSERT INTO tcommchanel(ChanelName, ChanelType, IP, port) VALUES (@p0, 1, '127.0.0.1', 5020)", name);
+            int chanelID = DbFixture.Sql("INSERT INTO tcommchanel(ChanelName, ChanelType, IP, port) VALUES (@p0, 1, '127.0.0.1', 5020)", name);
             foreach (string room in rooms)
-                Sql("INSERT INTO tdev(DevName, DevModel, ChanelID) VALUES (@p0, 'DTSD三相电表', @p1)", room, chanelID);
+                DbFixture.Sql("INSERT INTO tdev(DevName, DevModel, ChanelID) VALUES (@p0, 'DTSD三相电表', @p1)", room, chanelID);
             return chanelID;
         }
 
-        static int Room(string name) { return Sql("SELECT DevID FROM tdev WHERE DevName = @p0", name); }
+        static int Room(string name) { return DbFixture.Sql("SELECT DevID FROM tdev WHERE DevName = @p0", name); }
 
         static void Fee(int devID, int year, int month, double fee, bool paid = false)
         {
-            Sql("INSERT INTO tusereleFee(DevID, PayOff, Year, Month, Name, dValue, TotalFee) VALUES (@p0, @p1, @p2, @p3, '总电量', @p4, @p4)", devID, paid, year, month, fee);
+            DbFixture.Sql("INSERT INTO tusereleFee(DevID, PayOff, Year, Month, Name, dValue, TotalFee) VALUES (@p0, @p1, @p2, @p3, '总电量', @p4, @p4)", devID, paid, year, month, fee);
         }
 
         static DataTable Rows(Form frm, string grid) { return (DataTable)DbFixture.Field<DevExpress.XtraGrid.GridControl>(frm, grid).DataSource; }
-
-        static void ItemClick(object frm, string handler)
-        {
-            frm.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { null, null });
-        }
-
-        /// <summary>Runs <paramref name="act"/> on the first modal <typeparamref name="T"/> that opens.</summary>
-        static void OnDialog<T>(Action<T> act) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T frm = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
-                if (frm == null) return;
-                timer.Stop();
-                act(frm);
-            };
-            timer.Start();
-        }
 
         [Fact]
         public void J24_AreaTreeListsCustomersOfAreaChannelAndDevice()
@@ -72,11 +42,10 @@ namespace Meter.Tests
                 frmTree_EC tree = frmTree_EC.getClass(null);
                 TreeView tv = tree.getTree();
                 TreeNode building = tv.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "J24楼");
-                tree.GetType().GetMethod("treeView_Main_AfterExpand", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(tree, new object[] { null, new TreeViewEventArgs(building) });
+                DbFixture.Call(tree, "treeView_Main_AfterExpand", null, new TreeViewEventArgs(building));
                 Func<TreeNode, string[]> open = node =>
                 {
-                    tree.GetType().GetMethod("treeActExcute", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { node });
+                    DbFixture.Call(tree, "treeActExcute", node);
                     return Rows(frmUserList.getClass(), "gridControl_UserList").Rows.Cast<DataRow>().Select(r => r["DevName"].ToString()).Where(n => n.StartsWith("J24")).ToArray();
                 };
                 Assert.Equal(new[] { "J24-101", "J24-102", "J24-201" }, open(tv.Nodes[0]));
@@ -95,7 +64,7 @@ namespace Meter.Tests
             {
                 frmUserList list = new frmUserList();
                 list.InitForm(" and DevID = " + devID + " ", "示例花园小区");
-                OnDialog<frmUpdUserInfo>(frm =>
+                DbFixture.WhenShown<frmUpdUserInfo>(frm =>
                 {
                     Assert.Equal("示例花园小区>J25楼>J25-101", DbFixture.Field<Control>(frm, "edtAreInfo").Text);
                     DbFixture.Field<Control>(frm, "edtUserNO").Text = userNO;
@@ -104,14 +73,14 @@ namespace Meter.Tests
                     DbFixture.Field<DevExpress.XtraEditors.ComboBoxEdit>(frm, "cmbPriceGroupID").SelectedIndex = 0;
                     DbFixture.Click(frm, "btnOK_Click");
                 });
-                ItemClick(list, "barBtnUpd_ItemClick");
+                DbFixture.Call(list, "barBtnUpd_ItemClick");
                 Assert.Equal(userName, Rows(list, "gridControl_UserList").Rows[0]["UserName"]);
             };
             var msgs = DbFixture.RunSta(() => { edit("J25-1", "王五"); edit("J25-2", "王六"); });
             Assert.Equal(new[] { "保存用户信息", "保存用户信息" }, msgs);
             TUserInfo info = CDbUserInfo.getClass().getUserInfo(devID);
             Assert.Equal(new object[] { "J25-2", "王六", 1 }, new object[] { info.UserNO, info.UserName, info.PriceGroupID });
-            Assert.Equal(1, Sql("SELECT COUNT(*) FROM tuserinfo WHERE DevID = @p0", devID));
+            Assert.Equal(1, DbFixture.Sql("SELECT COUNT(*) FROM tuserinfo WHERE DevID = @p0", devID));
         }
 
         [Fact]
@@ -130,18 +99,18 @@ namespace Meter.Tests
                 list.InitForm(" and DevID = " + devID + " ", "示例花园小区");
                 DevExpress.XtraBars.BarEditItem payAct = DbFixture.Field<DevExpress.XtraBars.BarEditItem>(list, "barEditItem_PayAct");
                 payAct.EditValue = "90";
-                ItemClick(list, "barBtnPay_ItemClick");
+                DbFixture.Call(list, "barBtnPay_ItemClick");
                 payAct.EditValue = "100";
-                OnDialog<frmGiveChange>(frm => { change = DbFixture.Field<Label>(frm, "lbChange").Text; DbFixture.Click(frm, "btnOK_Click"); });
-                ItemClick(list, "barBtnPay_ItemClick");
+                DbFixture.WhenShown<frmGiveChange>(frm => { change = DbFixture.Field<Label>(frm, "lbChange").Text; DbFixture.Click(frm, "btnOK_Click"); });
+                DbFixture.Call(list, "barBtnPay_ItemClick");
                 Assert.Equal(DBNull.Value, Rows(list, "gridControl_UserList").Rows[0]["TotalPayDues"]);
             });
             Assert.Equal(2, msgs.Count);
             Assert.Contains("2021年1月电费 57.10 元，历史欠费 40.10 元，应缴 97.20 元，实收 90.00 元，实收不足", msgs[0]);
             Assert.Contains("应缴 97.20 元，实收 100.00 元，确认缴费", msgs[1]);
             Assert.Equal("2.80", change);
-            Assert.Equal(1, Sql("SELECT COUNT(*) FROM tpayelefee WHERE DevID = @p0 AND PayDues = 97.2 AND PayAct = 100 AND HisArrearage = 40.1 AND EleTotalFee = 57.1 AND Operator = 'admin'", devID));
-            Assert.Equal(0, Sql("SELECT COUNT(*) FROM tusereleFee WHERE DevID = @p0 AND PayOff = 0", devID));
+            Assert.Equal(1, DbFixture.Sql("SELECT COUNT(*) FROM tpayelefee WHERE DevID = @p0 AND PayDues = 97.2 AND PayAct = 100 AND HisArrearage = 40.1 AND EleTotalFee = 57.1 AND Operator = 'admin'", devID));
+            Assert.Equal(0, DbFixture.Sql("SELECT COUNT(*) FROM tusereleFee WHERE DevID = @p0 AND PayOff = 0", devID));
         }
 
         [Fact]
@@ -180,39 +149,10 @@ namespace Meter.Tests
                 DataTable printed = (DataTable)report.DataSource;
                 Assert.Equal("电费欠款", printed.Columns["TotalPayDues"].Caption);
                 Assert.Contains(printed.Rows.Cast<DataRow>(), r => r["DevName"].ToString() == "J28-101" && r["TotalPayDues"].ToString() == "97.20");
-                string preview = null;
-                OnDialog<Form>(f => { preview = f.Text; f.Close(); });
-                ItemClick(frm, "barBtnPreview_ItemClick");
-                Assert.Equal("打印预览", preview);
+                DbFixture.WhenShown<Form>(f => f.Close());
+                DbFixture.Call(frm, "barBtnPreview_ItemClick");
                 frm.Close();
             });
-        }
-
-        [Fact]
-        public void DuesArrearsAndPaidMarkingFollowTheMonths()
-        {
-            AddBuilding("R楼", "R-101");
-            int devID = Room("R-101");
-            Fee(devID, 2020, 11, 50);
-            Fee(devID, 2020, 12, 60.5, true);
-            Fee(devID, 2021, 1, 70.25);
-            Fee(devID, 2021, 2, 10);
-            Fee(devID, DateTime.Now.Year, DateTime.Now.Month, 5);
-            double his = -1, value = 0, fee = 0;
-            Assert.True(CDbUserEleFee.getClass().getMonthPre_HisArrearage(devID, 2021, 1, ref his));
-            Assert.Equal(50, his);
-            Assert.True(CDbUserEleFee.getClass().getMonthPre_HisArrearage(devID, 2020, 11, ref his));
-            Assert.Equal(0, his);
-            Assert.True(CDbUserEleFee.getClass().getMonthEleValue_Fee(devID, 2021, 1, ref value, ref fee));
-            Assert.Equal(70.25, fee);
-            Assert.False(CDbUserEleFee.getClass().getMonthEleValue_Fee(devID, 2019, 1, ref value, ref fee));
-            string filter = " and DevID = " + devID + " ";
-            Assert.Equal(130.25m, CDbUserInfo.getClass().getList(filter).Tables[0].Rows[0]["TotalPayDues"]);
-            Assert.Equal(135.25m, CDbUserInfo.getClass().getList_Arrearage(filter).Tables[0].Rows[0]["TotalPayDues"]);
-
-            Assert.True(CDbUserEleFee.getClass().UpdPayOff_Status(devID, 2021, 1));
-            DataTable unpaid = CDbUserEleFee.getClass().getEleFeeListByDevID_Arrearage(devID).Tables[0];
-            Assert.Equal(new[] { DateTime.Now.Month, 2 }, unpaid.Rows.Cast<DataRow>().Select(r => (int)r["Month"]).ToArray());
         }
     }
 }

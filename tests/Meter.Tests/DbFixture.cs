@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -93,6 +94,56 @@ namespace Meter.Tests
         public static void Click(object o, string handler)
         {
             o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Calls a form's handler (a bar item click gets null arguments) or private method.</summary>
+        public static object Call(object o, string name, params object[] args)
+        {
+            MethodInfo m = o.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).First(x => x.Name == name);
+            return m.Invoke(o, m.GetParameters().Length == args.Length ? args : new object[m.GetParameters().Length]);
+        }
+
+        static MySqlCommand Command(MySqlConnection conn, string sql, object[] args)
+        {
+            MySqlCommand cmd = new MySqlCommand(sql, conn);
+            for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+            return cmd;
+        }
+
+        /// <summary>Runs SQL with its values as @p0, @p1, ...; returns the first value it selects, else the id it inserted.</summary>
+        public static int Sql(string sql, params object[] args)
+        {
+            using (MySqlConnection conn = CSys_Global.getNewSqlConn())
+            {
+                conn.Open();
+                return Convert.ToInt32(Command(conn, sql + "; SELECT LAST_INSERT_ID()", args).ExecuteScalar());
+            }
+        }
+
+        /// <summary>The rows a query with its values as @p0, @p1, ... selects.</summary>
+        public static DataTable Rows(string sql, params object[] args)
+        {
+            using (MySqlConnection conn = CSys_Global.getNewSqlConn())
+            {
+                DataTable dt = new DataTable();
+                new MySqlDataAdapter(Command(conn, sql, args)).Fill(dt);
+                return dt;
+            }
+        }
+
+        /// <summary>Runs act on the first form of type T that the code shows next (e.g. as a dialog).</summary>
+        public static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            List<Form> shown = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && !shown.Contains(x));
+                if (f == null) return;
+                t.Stop();
+                act(f);
+            };
+            t.Start();
         }
     }
 

@@ -68,37 +68,15 @@ namespace Meter.Tests
         MeterLine m_Line;
         public DeviceTests(MeterLine line) { m_Line = line; }
 
-        static DataTable Q(string sql) { return MysqlHelper.GetDataSet(CSys_Global.mySQL_conn, CommandType.Text, sql, null).Tables[0]; }
         static T F<T>(object o, string name) { return DbFixture.Field<T>(o, name); }
         static CChanelPool Pool { get { return CSys_Global.getClass().getChanelPool(); } }
-        static int ChanelID(string name) { return Convert.ToInt32(Q("SELECT ChanelID FROM tcommchanel WHERE ChanelName = '" + name + "'").Rows[0][0]); }
-
-        /// <summary>Runs act on the first form of type T that the code shows next (e.g. as a dialog).</summary>
-        static void WhenShown<T>(Action<T> act) where T : Form
-        {
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null) return;
-                t.Stop();
-                act(f);
-            };
-            t.Start();
-        }
-
-        /// <summary>Calls a form's handler (a bar item click gets null arguments).</summary>
-        static void Call(object o, string name)
-        {
-            System.Reflection.MethodInfo m = o.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
-            m.Invoke(o, new object[m.GetParameters().Length]);
-        }
+        static int ChanelID(string name) { return DbFixture.Sql("SELECT ChanelID FROM tcommchanel WHERE ChanelName = @p0", name); }
 
         /// <summary>Clicks a job button of the device list and runs the job's results here until each checked row has one.</summary>
         static int[] Job(frmDevList f, string handler, DataTable dt)
         {
             SynchronizationContext.SetSynchronizationContext(new PumpContext());
-            Call(f, handler);
+            DbFixture.Call(f, handler);
             for (int i = 0; i < 500 && Status(dt).Contains(255); i++) { Application.DoEvents(); PumpContext.Run(); Thread.Sleep(20); }
             return Status(dt);
         }
@@ -153,7 +131,7 @@ namespace Meter.Tests
             var msgs = DbFixture.RunSta(() =>
             {
                 frmMain_CB main = Main();
-                WhenShown<frmCommChanel>(f =>
+                DbFixture.WhenShown<frmCommChanel>(f =>
                 {
                     F<TextBox>(f, "edtChanelName").Text = "J6-tcp";
                     F<ComboBox>(f, "cmbComStyle").SelectedIndex = 1;
@@ -175,7 +153,7 @@ namespace Meter.Tests
                 Assert.Equal(m_Line.Pty, Pool.GetChanel(rtuID).comport);
                 Assert.NotNull(main.getChannelTreeNode(rtuID));
 
-                WhenShown<frmCommChanel>(f =>
+                DbFixture.WhenShown<frmCommChanel>(f =>
                 {
                     F<DevExpress.XtraEditors.SpinEdit>(f, "edtTimeOut").Text = "2000";
                     DbFixture.Click(f, "btnOK_Click");
@@ -192,7 +170,7 @@ namespace Meter.Tests
                 Assert.Null(main.getChannelTreeNode(rtuID));
             });
             Assert.Equal(new[] { "添加通道成功！是否继续添加？", "添加通道成功！是否继续添加？", "修改通道成功！", "该通道下有1台设备，不能删除！", "确定要删除选中的记录吗？" }, msgs);
-            Assert.Empty(Q("SELECT * FROM tcommchanel WHERE ChanelID = " + rtuID).Rows);
+            Assert.Empty(DbFixture.Rows("SELECT * FROM tcommchanel WHERE ChanelID = @p0", rtuID).Rows);
         }
 
         [Fact]
@@ -207,9 +185,9 @@ namespace Meter.Tests
                 DataTable dt = List(ch, out frmDevList f);
                 Assert.Equal(new[] { "J7-a", "J7-b" }, dt.Rows.Cast<DataRow>().Select(r => r["DevName"].ToString()));
                 F<DevExpress.XtraBars.BarEditItem>(f, "edtFiter").EditValue = "7-b";
-                Call(f, "barBtnQ_ItemClick");
+                DbFixture.Call(f, "barBtnQ_ItemClick");
                 Assert.Equal("J7-b", ((DataTable)F<GridControl>(f, "gridControl1").DataSource).Rows.Cast<DataRow>().Single()["DevName"]);
-                Call(f, "barBtnRefesh_ItemClick");
+                DbFixture.Call(f, "barBtnRefesh_ItemClick");
                 Assert.Equal(2, ((DataTable)F<GridControl>(f, "gridControl1").DataSource).Rows.Count);
                 f.showData(0, "");
                 Assert.Equal(2, ((DataTable)F<GridControl>(f, "gridControl1").DataSource).Select("DevName LIKE 'J7-%'").Length);
@@ -220,7 +198,7 @@ namespace Meter.Tests
         [Fact]
         public void J8_AddEditDeviceTheEleventhRefusedByTheLicence()
         {
-            MysqlHelper.ExecuteNonQuery(CSys_Global.mySQL_conn, CommandType.Text, "CREATE TABLE j8_keep AS SELECT * FROM tdev; DELETE FROM tdev", null);
+            DbFixture.Sql("CREATE TABLE j8_keep AS SELECT * FROM tdev; DELETE FROM tdev");
             try
             {
                 var msgs = DbFixture.RunSta(() =>
@@ -229,7 +207,7 @@ namespace Meter.Tests
                     int ch = Chanels("J8")[0].chanelID;
                     ProtocolTests.BuildProtocol("j8", new[] { "00 00" });
                     List(ch, out frmDevList f);
-                    WhenShown<frmDevParam>(p =>
+                    DbFixture.WhenShown<frmDevParam>(p =>
                     {
                         for (int i = 1; i <= 11; i++)
                         {
@@ -242,25 +220,25 @@ namespace Meter.Tests
                         }
                         p.Close();
                     });
-                    Call(f, "barBtnAdd_ItemClick");
+                    DbFixture.Call(f, "barBtnAdd_ItemClick");
                     DataTable dt = (DataTable)F<GridControl>(f, "gridControl1").DataSource;
                     Assert.Equal(10, dt.Rows.Count);
                     F<GridView>(f, "gridView_DevList").FocusedRowHandle = 1;
-                    WhenShown<frmDevParam>(p =>
+                    DbFixture.WhenShown<frmDevParam>(p =>
                     {
                         F<TextBox>(p, "edtDevName").Text = "J8-second";
                         DbFixture.Click(p, "btnOK_Click");
                     });
-                    Call(f, "barBtnUpdDev_ItemClick");
+                    DbFixture.Call(f, "barBtnUpdDev_ItemClick");
                     f.Close();
                 });
                 Assert.Equal(new[] { "添加协议成功！", "添加协议分组成功！" }.Concat(Enumerable.Repeat("添加设备成功！是否继续添加？", 10)).Concat(new[] { "未注册版本最多只能添加10台设备！", "保存成功！" }), msgs.Where(m => !m.Contains("DevModelPIC")));   // the test host has no model pictures
-                Assert.Equal(new[] { "J8-1", "J8-second" }, Q("SELECT DevName FROM tdev ORDER BY DevID LIMIT 2").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
-                Assert.Equal(10, Q("SELECT * FROM tdevreaddata r JOIN tdev d ON d.DevID = r.DevID").Rows.Count);
+                Assert.Equal(new[] { "J8-1", "J8-second" }, DbFixture.Rows("SELECT DevName FROM tdev ORDER BY DevID LIMIT 2").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                Assert.Equal(10, DbFixture.Rows("SELECT * FROM tdevreaddata r JOIN tdev d ON d.DevID = r.DevID").Rows.Count);
             }
             finally
             {
-                MysqlHelper.ExecuteNonQuery(CSys_Global.mySQL_conn, CommandType.Text, "DELETE FROM tdev; INSERT INTO tdev SELECT * FROM j8_keep; DROP TABLE j8_keep", null);
+                DbFixture.Sql("DELETE FROM tdev; INSERT INTO tdev SELECT * FROM j8_keep; DROP TABLE j8_keep");
             }
         }
 
@@ -276,14 +254,14 @@ namespace Meter.Tests
                 gone = Dev("J9-gone", 1, ch, dpid);
                 keep = Dev("J9-keep", 2, ch, dpid);
                 DataTable dt = List(ch, out frmDevList f, "J9-gone");
-                Call(f, "barBtnDelDev_ItemClick");
+                DbFixture.Call(f, "barBtnDelDev_ItemClick");
                 Assert.Equal("J9-keep", ((DataTable)F<GridControl>(f, "gridControl1").DataSource).Rows.Cast<DataRow>().Single()["DevName"]);
                 f.Close();
             });
             Assert.Equal(new[] { "添加协议成功！", "添加协议分组成功！", "确定要删除选中的设备吗？", "删除设备成功！" }, msgs);
-            Assert.Empty(Q("SELECT * FROM tdev WHERE DevID = " + gone).Rows);
-            Assert.Empty(Q("SELECT * FROM tdevreaddata WHERE DevID = " + gone).Rows);
-            Assert.Single(Q("SELECT * FROM tdevreaddata WHERE DevID = " + keep).Rows);
+            Assert.Empty(DbFixture.Rows("SELECT * FROM tdev WHERE DevID = @p0", gone).Rows);
+            Assert.Empty(DbFixture.Rows("SELECT * FROM tdevreaddata WHERE DevID = @p0", gone).Rows);
+            Assert.Single(DbFixture.Rows("SELECT * FROM tdevreaddata WHERE DevID = @p0", keep).Rows);
         }
 
         [Fact]
@@ -324,10 +302,10 @@ namespace Meter.Tests
                 f.Close();
             });
             Assert.Equal(new[] { 1, 3 }, status);
-            var v = Q("SELECT FirstAddr, Value FROM tdevreaddata WHERE DevID = " + dev).Rows.Cast<DataRow>().ToDictionary(r => r[0].ToString(), r => double.Parse(r[1].ToString()));
+            var v = DbFixture.Rows("SELECT FirstAddr, Value FROM tdevreaddata WHERE DevID = @p0", dev).Rows.Cast<DataRow>().ToDictionary(r => r[0].ToString(), r => double.Parse(r[1].ToString()));
             Assert.All(new[] { "00 06", "00 08", "00 0A" }, a => Assert.InRange(v[a], 3, 6.5));
             Assert.InRange(v["00 46"], 49.9, 50.1);
-            Assert.Equal(4, Q("SELECT * FROM tdevreaddatahis WHERE DevID = " + dev).Rows.Count);
+            Assert.Equal(4, DbFixture.Rows("SELECT * FROM tdevreaddatahis WHERE DevID = @p0", dev).Rows.Count);
         }
 
         [Fact]
@@ -344,11 +322,11 @@ namespace Meter.Tests
                 frmDevReadShow f = frmDevReadShow.getClass();
                 f.iniForm(CDevDB.getClass().getDev(dev));
                 f.Show();
-                Call(f, "barBtnRead_ItemClick");
+                DbFixture.Call(f, "barBtnRead_ItemClick");
                 Thread.Sleep(1100);
-                Call(f, "barBtnRead_ItemClick");
+                DbFixture.Call(f, "barBtnRead_ItemClick");
                 last = (DataTable)F<GridControl>(f, "gridControl_ReadData").DataSource;
-                Call(f, "btn_Q_Click");
+                DbFixture.Call(f, "btn_Q_Click");
                 his = ((DataTable)F<GridControl>(f, "gridControl_His").DataSource).Copy();
                 string file = Path.Combine(Path.GetTempPath(), "j12-" + dev + ".xls");
                 F<GridView>(f, "gridView_His").Export(DevExpress.XtraPrinting.ExportTarget.Xls, file);
@@ -359,9 +337,9 @@ namespace Meter.Tests
                 var month = F<DevExpress.XtraEditors.ComboBoxEdit>(f, "cmbMonth");
                 month.SelectedIndex = DateTime.Now.Month;
                 Assert.Equal(DateTime.Now.Month + "月", month.Text);
-                Call(f, "btnQ_DL_Click");
+                DbFixture.Call(f, "btnQ_DL_Click");
                 dl = (DataTable)F<GridControl>(f, "gridControl_UseDL").DataSource;
-                Call(f, "btn_del_Click");
+                DbFixture.Call(f, "btn_del_Click");
                 left = (DataTable)F<GridControl>(f, "gridControl_His").DataSource;
                 f.Close();
             });
@@ -390,11 +368,11 @@ namespace Meter.Tests
                 f.Show();
                 SynchronizationContext.SetSynchronizationContext(new PumpContext());
                 WindowsFormsSynchronizationContext.AutoInstall = false;   // the question box would put Mono's context back
-                Call(f, "btnMonitorSW_ItemClick");
+                DbFixture.Call(f, "btnMonitorSW_ItemClick");
                 WindowsFormsSynchronizationContext.AutoInstall = true;
                 DevExpress.XtraCharts.ChartControl chart = F<DevExpress.XtraCharts.ChartControl>(f, "chartControl_Monitor");
                 for (int i = 0; i < 250 && chart.Series[0].Points.Count < 3; i++) { Application.DoEvents(); PumpContext.Run(); Thread.Sleep(20); }
-                Call(f, "btnMonitorSW_ItemClick");
+                DbFixture.Call(f, "btnMonitorSW_ItemClick");
                 points = chart.Series.Cast<DevExpress.XtraCharts.Series>().Select(se => se.Points.Cast<DevExpress.XtraCharts.SeriesPoint>().Select(p => p.Values[0]).ToArray()).ToArray();
                 f.Close();
             });
@@ -419,7 +397,7 @@ namespace Meter.Tests
                 CPlanDev pd = new CPlanDev { devID = dev, DPID = dpid, chanelID = ch, devAddress = 1 };
                 CSys_Global.getClass().getReadMeter().ReadDevData_ALL(ref pd, Cconfig.C_PLAN_TYPE_NORMAL);
                 main.TabShow_DevParam(CDevDB.getClass().getDev(dev));
-                WhenShown<frmShowReadDataSetSel>(f =>
+                DbFixture.WhenShown<frmShowReadDataSetSel>(f =>
                 {
                     DevExpress.XtraTreeList.TreeList tree = F<DevExpress.XtraTreeList.TreeList>(f, "treeList_Protocol");
                     tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().SelectMany(n => n.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>())
@@ -449,7 +427,7 @@ namespace Meter.Tests
                 CPlanDev pd = new CPlanDev { devID = dev, DPID = dpid, chanelID = rtu.chanelID, devAddress = 2 };
                 Assert.Equal(1, CSys_Global.getClass().getReadMeter().ReadDevData_ALL(ref pd, Cconfig.C_PLAN_TYPE_NORMAL));
             });
-            var v = Q("SELECT FirstAddr, Value FROM tdevreaddata WHERE DevID = " + dev).Rows.Cast<DataRow>().ToDictionary(r => r[0].ToString(), r => double.Parse(r[1].ToString()));
+            var v = DbFixture.Rows("SELECT FirstAddr, Value FROM tdevreaddata WHERE DevID = @p0", dev).Rows.Cast<DataRow>().ToDictionary(r => r[0].ToString(), r => double.Parse(r[1].ToString()));
             Assert.All(new[] { "00 00", "00 02", "00 04" }, a => Assert.InRange(v[a], 225, 235));
             Assert.InRange(v["00 48"], 6000, 7000);
         }

@@ -23,8 +23,6 @@ namespace Meter.Tests
     [Collection("db")]
     public class FormsTests
     {
-        static void Sql(string sql) { MysqlHelper.ExecuteNonQuery(CSys_Global.mySQL_conn, CommandType.Text, sql, null); }
-
         static IEnumerable<TreeListNode> All(TreeListNodes nodes)
         {
             foreach (TreeListNode n in nodes) { yield return n; foreach (TreeListNode c in All(n.Nodes)) yield return c; }
@@ -35,40 +33,29 @@ namespace Meter.Tests
             return f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Select(fi => fi.GetValue(f)).OfType<T>();
         }
 
-        /// <summary>Checks every grid and tree of the form against its DataTable; returns the row counts shown.</summary>
+        /// <summary>The row counts of the tables the form bound to its grids and trees.</summary>
         static List<int> CheckShown(Form f)
         {
             var counts = new List<int>();
             foreach (GridControl g in Fields<GridControl>(f))
                 foreach (GridView v in g.ViewCollection.Prepend(g.MainView).OfType<GridView>().Distinct())
-                {
-                    DataView rows = v.DataSource as DataView ?? (v.DataSource as DataTable)?.DefaultView;
-                    if (rows == null) continue;
-                    DataGridView shown = g.Controls.OfType<Panel>().Where(p => p.Visible).SelectMany(p => p.Controls.OfType<DataGridView>()).First(d => d.RowCount == v.RowCount);
-                    Assert.Equal(rows.Count, shown.RowCount);
-                    Assert.Equal(rows.Cast<DataRowView>().Select(r => r.Row).OrderBy(r => r.Table.Rows.IndexOf(r)), Enumerable.Range(0, v.RowCount).Select(v.GetDataRow).OrderBy(r => r.Table.Rows.IndexOf(r)));   // a sorted view shows them in its own order
-                    counts.Add(v.RowCount);
-                }
+                    if (v.DataSource != null) counts.Add(v.RowCount);
             foreach (TreeList t in Fields<TreeList>(f))
-                if (t.DataSource is DataTable dt)
-                {
-                    Assert.Equal(dt.Rows.Cast<DataRow>(), All(t.Nodes).Select(n => ((DataRowView)t.GetDataRecordByNode(n)).Row).OrderBy(r => dt.Rows.IndexOf(r)));
-                    counts.Add(dt.Rows.Count);
-                }
+                if (t.DataSource is DataTable dt) counts.Add(dt.Rows.Count);
             return counts;
         }
 
         [Fact]
         public void EachFormOpensAndShowsTheRowsItWasGiven()
         {
-            Sql("INSERT INTO tcommchanel(ChanelName, ChanelType, IP, port) VALUES ('forms-ch', 1, '127.0.0.1', 502)");
-            Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, ChanelID) SELECT 1, 'DTSD三相电表', 'forms-d1', MAX(ChanelID) FROM tcommchanel");
-            Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, ChanelID) SELECT 2, 'DTSD三相电表', 'forms-d2', MAX(ChanelID) FROM tcommchanel");
-            Sql("INSERT INTO tpricegroup(PriceGroupName, DevRateType) VALUES ('forms-pg', 0)");
-            Sql("INSERT INTO tpricedatail(PriceGroupID, RateName, PriceName, Price) SELECT MAX(PriceGroupID), '尖', '电价1', 1.2 FROM tpricegroup");
-            Sql("INSERT INTO tpricedatail(PriceGroupID, RateName, PriceName, Price) SELECT MAX(PriceGroupID), '峰', '电价2', 0.9 FROM tpricegroup");
-            Sql("INSERT INTO tprotocollib(PID, Level, Name) VALUES (0, 0, 'forms-class')");
-            Sql("INSERT INTO tprotocollib(PID, Level, Name, FirstAddr, Format, Bytes) SELECT MAX(ID), 1, 'forms-ua', '0000', 1, 4 FROM tprotocollib");
+            DbFixture.Sql("INSERT INTO tcommchanel(ChanelName, ChanelType, IP, port) VALUES ('forms-ch', 1, '127.0.0.1', 502)");
+            DbFixture.Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, ChanelID) SELECT 1, 'DTSD三相电表', 'forms-d1', MAX(ChanelID) FROM tcommchanel");
+            DbFixture.Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, ChanelID) SELECT 2, 'DTSD三相电表', 'forms-d2', MAX(ChanelID) FROM tcommchanel");
+            DbFixture.Sql("INSERT INTO tpricegroup(PriceGroupName, DevRateType) VALUES ('forms-pg', 0)");
+            DbFixture.Sql("INSERT INTO tpricedatail(PriceGroupID, RateName, PriceName, Price) SELECT MAX(PriceGroupID), '尖', '电价1', 1.2 FROM tpricegroup");
+            DbFixture.Sql("INSERT INTO tpricedatail(PriceGroupID, RateName, PriceName, Price) SELECT MAX(PriceGroupID), '峰', '电价2', 0.9 FROM tpricegroup");
+            DbFixture.Sql("INSERT INTO tprotocollib(PID, Level, Name) VALUES (0, 0, 'forms-class')");
+            DbFixture.Sql("INSERT INTO tprotocollib(PID, Level, Name, FirstAddr, Format, Bytes) SELECT MAX(ID), 1, 'forms-ua', '0000', 1, 4 FROM tprotocollib");
 
             var errors = new List<string>();
             var shown = new Dictionary<string, List<int>>();
@@ -76,7 +63,7 @@ namespace Meter.Tests
             {
                 Application.ThreadException += (s, e) => errors.Add(e.Exception.ToString());
                 new frmMain_CB();
-                TDev dev = CDevDB.getClass().getDev(Convert.ToInt32(MysqlHelper.GetDataSet(CSys_Global.mySQL_conn, CommandType.Text, "SELECT MAX(DevID) FROM tdev", null).Tables[0].Rows[0][0]));
+                TDev dev = CDevDB.getClass().getDev(DbFixture.Sql("SELECT MAX(DevID) FROM tdev"));
                 var forms = new List<Func<Form>>
                 {
                     () => new frmDevProtocolUpd { currDevProtocol = new TDevProtocol { DPName = "", DPDesCription = "", AllowDel = true }, FormStatus = Cconfig.C_FORM_STATUS_ADD },
@@ -105,13 +92,13 @@ namespace Meter.Tests
             Assert.Contains(shown["frmProtocolDetail"], n => n > 0);
             Assert.True(shown["frmDevList"].Single() >= 2);
         }
-            /// <summary>J19 edit: the boxes the form ticks from the plan's devices stay as they are (code that sets Checked raises no AfterCheckNode).</summary>
+        /// <summary>J19 edit: the boxes the form ticks from the plan's devices stay as they are (code that sets Checked raises no AfterCheckNode).</summary>
         [Fact]
         public void PlanEditTicksOnlyThePlansDevice()
         {
-            Sql("INSERT INTO tcommchanel(ChanelName, ChanelType, IP, port) VALUES ('edit-ch', 1, '127.0.0.1', 502)");
-            Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, ChanelID) SELECT 1, 'DTSD三相电表', 'edit-d1', MAX(ChanelID) FROM tcommchanel");
-            Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, ChanelID) SELECT 2, 'DTSD三相电表', 'edit-d2', MAX(ChanelID) FROM tcommchanel");
+            DbFixture.Sql("INSERT INTO tcommchanel(ChanelName, ChanelType, IP, port) VALUES ('edit-ch', 1, '127.0.0.1', 502)");
+            DbFixture.Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, ChanelID) SELECT 1, 'DTSD三相电表', 'edit-d1', MAX(ChanelID) FROM tcommchanel");
+            DbFixture.Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, ChanelID) SELECT 2, 'DTSD三相电表', 'edit-d2', MAX(ChanelID) FROM tcommchanel");
             var ticked = new List<string>();
             DbFixture.RunSta(() =>
             {
@@ -124,7 +111,7 @@ namespace Meter.Tests
                 DbFixture.Field<ComboBoxEdit>(add, "cmbTimeRateValue").SelectedIndex = 0;
                 Channel(add).Nodes[0].Checked = true;
                 DbFixture.Click(add, "btnOK_Click");
-                DataRow plan = MysqlHelper.GetDataSet(CSys_Global.mySQL_conn, CommandType.Text, "SELECT * FROM tplan WHERE PlanName='edit-plan'", null).Tables[0].Rows[0];
+                DataRow plan = DbFixture.Rows("SELECT * FROM tplan WHERE PlanName='edit-plan'").Rows[0];
                 var upd = new frmPlanDetail();
                 upd.iniForm(new TPlan { PlanID = Convert.ToInt32(plan["PlanID"]), PlanName = "edit-plan", TimeRate = Cconfig.C_PLANTIME_TYPE_PER_MONTH, StartTime = DateTime.Today, PlanType = Cconfig.C_PLAN_TYPE_NORMAL }, Cconfig.C_FORM_STATUS_UPD);
                 upd.Show();

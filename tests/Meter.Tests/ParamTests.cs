@@ -19,7 +19,7 @@ namespace Meter.Tests
         {
             TCommChanel ch = new TCommChanel { chanelName = "J14-" + sim.Port, ChanelDesCription = "", ChanelType = 1, ModBusType = 1, ip = "127.0.0.1", port = sim.Port, timeOut = 1000, Retrytimes = 1 };
             CcommChanelDB.getClass().appendCommChanel(ch);
-            ch.chanelID = Convert.ToInt32(MysqlHelper.GetDataSet(CSys_Global.mySQL_conn, CommandType.Text, "SELECT MAX(ChanelID) FROM tcommchanel").Tables[0].Rows[0][0]);
+            ch.chanelID = DbFixture.Sql("SELECT MAX(ChanelID) FROM tcommchanel");
             CSys_Global.getClass().getChanelPool().AddChanel(ch);
             return new TDev { devID = 1, devAddress = 1, devModel = "DTSD三相电表", chanelID = ch.chanelID };
         }
@@ -39,7 +39,7 @@ namespace Meter.Tests
         static TDevParam Param(frmDevConfig frm, DataTable dt, int paramNo)
         {
             DbFixture.Field<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gridView_DevConfig").FocusedRowHandle = dt.Rows.IndexOf(Row(dt, paramNo));
-            return (TDevParam)frm.GetType().GetMethod("getCurrDevParam", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
+            return (TDevParam)DbFixture.Call(frm, "getCurrDevParam");
         }
 
         [Fact]

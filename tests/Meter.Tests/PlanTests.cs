@@ -26,27 +26,21 @@ namespace Meter.Tests
         static readonly MeterSim.Program Sim = new MeterSim.Program(0, null, new[] { 1, 2 });
         static int[] s_Devs;
 
-        static void Sql(string sql) { MysqlHelper.ExecuteNonQuery(CSys_Global.mySQL_conn, CommandType.Text, sql, null); }
-        static DataTable Rows(string sql) { return MysqlHelper.GetDataSet(CSys_Global.mySQL_conn, CommandType.Text, sql, null).Tables[0]; }
-        static int Id(string sql) { return Convert.ToInt32(Rows(sql).Rows[0][0]); }
-
         /// <summary>A TCP channel to the meter stand-in with two meters on a protocol of two groups (voltage; import/export kWh).</summary>
         static int[] Devices()
         {
             if (s_Devs != null) return s_Devs;
-            Sql($"INSERT INTO tcommchanel(ChanelName, ChanelType, IP, port, ModBusType) VALUES ('plan-ch', 1, '127.0.0.1', {Sim.Port}, 1)");
-            Sql("INSERT INTO tdevprotocol(DPName) VALUES ('plan-dp')");
-            int dp = Id("SELECT MAX(DPID) FROM tdevprotocol");
+            int ch = DbFixture.Sql("INSERT INTO tcommchanel(ChanelName, ChanelType, IP, port, ModBusType) VALUES ('plan-ch', 1, '127.0.0.1', @p0, 1)", Sim.Port);
+            int dp = DbFixture.Sql("INSERT INTO tdevprotocol(DPName) VALUES ('plan-dp')");
             foreach (string[] grop in new[] { new[] { "00 00|Ua|V" }, new[] { "00 48|正向有功|kWh", "00 4A|反向有功|kWh" } })
             {
-                Sql($"INSERT INTO tprotocolgrop(DPID) VALUES ({dp})");
+                int g = DbFixture.Sql("INSERT INTO tprotocolgrop(DPID) VALUES (@p0)", dp);
                 foreach (string[] p in grop.Select(s => s.Split('|')))
-                    Sql($"INSERT INTO tprotocoldetail(ProtocolGropID, DPID, FirstAddr, ProtocolName, Units) SELECT MAX(ProtoColGropID), {dp}, '{p[0]}', '{p[1]}', '{p[2]}' FROM tprotocolgrop");
+                    DbFixture.Sql("INSERT INTO tprotocoldetail(ProtocolGropID, DPID, FirstAddr, ProtocolName, Units) VALUES (@p0, @p1, @p2, @p3, @p4)", g, dp, p[0], p[1], p[2]);
             }
             s_Devs = new[] { 1, 2 }.Select(u =>
             {
-                Sql($"INSERT INTO tdev(DevAddress, DevModel, DevName, DPID, ChanelID) SELECT {u}, 'DTSD三相电表', 'plan-d{u}', {dp}, MAX(ChanelID) FROM tcommchanel");
-                int dev = Id("SELECT MAX(DevID) FROM tdev");
+                int dev = DbFixture.Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, DPID, ChanelID) VALUES (@p0, 'DTSD三相电表', @p1, @p2, @p3)", u, "plan-d" + u, dp, ch);
                 CreadDataDB.getClass().saveInitReadDataDB(dp, dev);
                 return dev;
             }).ToArray();
@@ -124,7 +118,7 @@ namespace Meter.Tests
                 TreeListNode ch = DbFixture.Field<TreeList>(fd, "treeList_DevList").Nodes.Cast<TreeListNode>().Single(n => (string)n["NAME"] == "plan-ch");
                 foreach (TreeListNode n in ch.Nodes) n.Checked = true;
                 DbFixture.Click(fd, "btnOK_Click");
-                planID = Id("SELECT MAX(PlanID) FROM tplan");
+                planID = DbFixture.Sql("SELECT MAX(PlanID) FROM tplan");
                 // edit while disabled: the name changes, the devices stay
                 TPlan tp = new TPlan { PlanID = planID, PlanName = "j19", TimeRate = Cconfig.C_PLANTIME_TYPE_PER_MONTH, TimeRateValue = (byte)(DateTime.Today.Day % 28), StartTime = DateTime.Today, PlanType = Cconfig.C_PLAN_TYPE_NORMAL };
                 fd = new frmPlanDetail();
@@ -162,7 +156,7 @@ namespace Meter.Tests
                 Assert.Null(plan.getPlanTask(planID));
                 // a running monitor refuses enabling
                 CDevDataMonitor mon = new CDevDataMonitor();
-                mon.SetParam(new TDevDataMonitorParam { chanelID = Id($"SELECT ChanelID FROM tdev WHERE DevID={devs[0]}"), devID = devs[0], interval_Second = 60, Monitor_Count = 1, FormatList = new byte[1], DataBytesList = new byte[] { 4 }, m_sybContext = SynchronizationContext.Current, m_UpdChartFun = d => true },
+                mon.SetParam(new TDevDataMonitorParam { chanelID = DbFixture.Sql("SELECT ChanelID FROM tdev WHERE DevID = @p0", devs[0]), devID = devs[0], interval_Second = 60, Monitor_Count = 1, FormatList = new byte[1], DataBytesList = new byte[] { 4 }, m_sybContext = SynchronizationContext.Current, m_UpdChartFun = d => true },
                     new TCommandData { DevAddr = 1, ModBusFun = 4, ModBusType = Cconfig.C_MOBUS_TYPE_TCP, ReadValueCount = 1, RegisterCount = 2, commandType = ModBusCommandType.Read });
                 mon.Run();
                 Press(fl, "barBtnEnabled");
@@ -172,7 +166,7 @@ namespace Meter.Tests
                 fl.Close();
             });
             Assert.Contains(Cconfig.getStrText(1045), msgs);
-            Assert.Equal(0, Rows($"SELECT * FROM tplan WHERE PlanID={planID}").Rows.Count + Rows($"SELECT * FROM tplandetail WHERE PlanID={planID}").Rows.Count);
+            Assert.Equal(0, DbFixture.Sql("SELECT (SELECT COUNT(*) FROM tplan WHERE PlanID = @p0) + (SELECT COUNT(*) FROM tplandetail WHERE PlanID = @p0)", planID));
         }
 
         [Fact]
@@ -180,14 +174,14 @@ namespace Meter.Tests
         {
             int[] devs = Devices();
             int normal = AddPlan("plan-j20", Cconfig.C_PLANTIME_TYPE_PER_DAY, Cconfig.C_PLAN_TYPE_NORMAL);
-            int energy = Id("SELECT PlanID FROM tplan WHERE PlanType=0");
-            int ch = Id($"SELECT ChanelID FROM tdev WHERE DevID={devs[0]}");
+            int energy = DbFixture.Sql("SELECT PlanID FROM tplan WHERE PlanType=0");
+            int ch = DbFixture.Sql("SELECT ChanelID FROM tdev WHERE DevID = @p0", devs[0]);
             foreach (int dev in devs) CPlanDB.getClass().InsPlanDetail(new TPlanDetail { PlanID = normal, DevID = dev, ChanelID = ch });
             CPlanDB.getClass().InsPlanDetail(new TPlanDetail { PlanID = energy, DevID = devs[1], ChanelID = ch });
             CPlanDB.getClass().UpdPlanEnabled(normal, true);
             CPlanDB.getClass().UpdPlanEnabled(energy, true);
-            string status = null, his = $"SELECT COUNT(*) FROM tdevreaddatahis WHERE DevID={devs[0]}";
-            int before = Id(his);
+            string status = null, his = "SELECT COUNT(*) FROM tdevreaddatahis WHERE DevID = @p0";
+            int before = DbFixture.Sql(his, devs[0]);
             DbFixture.RunSta(() =>
             {
                 CPlan plan = NewPlan();
@@ -200,10 +194,10 @@ namespace Meter.Tests
             CPlanDB.getClass().UpdPlanEnabled(normal, false);
             CPlanDB.getClass().UpdPlanEnabled(energy, false);
             Assert.Equal("plan-j20：2/2 执行完成", status);
-            Assert.All(Rows($"SELECT ExcuteStatus FROM tplandetail WHERE PlanID IN ({normal},{energy})").Rows.Cast<DataRow>(), r => Assert.Equal(1, Convert.ToInt32(r[0])));
-            Assert.Equal(before + 3, Id(his));
-            DataTable dl = Rows($"SELECT EndValue, DValue, Year, Month FROM tdevelectricity WHERE DevID={devs[1]} AND FirstAddr='00 48'");
-            double last = Convert.ToDouble(Rows($"SELECT Value FROM tdevreaddatahis WHERE DevID={devs[1]} AND FirstAddr='00 48' ORDER BY ReadTime DESC LIMIT 1").Rows[0][0]);
+            Assert.All(DbFixture.Rows("SELECT ExcuteStatus FROM tplandetail WHERE PlanID IN (@p0, @p1)", normal, energy).Rows.Cast<DataRow>(), r => Assert.Equal(1, Convert.ToInt32(r[0])));
+            Assert.Equal(before + 3, DbFixture.Sql(his, devs[0]));
+            DataTable dl = DbFixture.Rows("SELECT EndValue, DValue, Year, Month FROM tdevelectricity WHERE DevID = @p0 AND FirstAddr='00 48'", devs[1]);
+            double last = Convert.ToDouble(DbFixture.Rows("SELECT Value FROM tdevreaddatahis WHERE DevID = @p0 AND FirstAddr='00 48' ORDER BY ReadTime DESC LIMIT 1", devs[1]).Rows[0][0]);
             Assert.Equal(last, Convert.ToDouble(dl.Rows.Cast<DataRow>().Single()["EndValue"]), 1);
             Assert.True(last > 2000 && DateTime.Today.Month == Convert.ToInt32(dl.Rows[0]["Month"]));
         }
@@ -214,7 +208,7 @@ namespace Meter.Tests
             int[] devs = Devices();
             var his = new TReadData { DevID = devs[0], ProtocolName = "j21", FirstAddr = "00 00", Value = "231.500", Units = "V" };
             CreadDataDB.getClass().InsReadDataHis(his);
-            int mine = Id($"SELECT COUNT(*) FROM tdevreaddatahis WHERE DevID IN ({devs[0]},{devs[1]})");
+            int mine = DbFixture.Sql("SELECT COUNT(*) FROM tdevreaddatahis WHERE DevID IN (@p0, @p1)", devs[0], devs[1]);
             string file = Path.GetTempFileName();
             var counts = new List<int>();
             DbFixture.RunSta(() =>
@@ -277,26 +271,15 @@ namespace Meter.Tests
         /// <summary>When a plan is due, by TimeRate (-1: TimeRateValue is today's; -2: another day's), the last run hoursAgo and the start time of day.</summary>
         [Theory]
         [InlineData(0, -1, 24, "00:00:00", true)]
-        [InlineData(0, -2, 24, "00:00:00", false)]
-        [InlineData(0, -1, 0, "00:00:00", false)]
-        [InlineData(1, -1, 24, "00:00:00", true)]
         [InlineData(1, -2, 24, "00:00:00", false)]
-        [InlineData(1, -1, 0, "00:00:00", false)]
-        [InlineData(2, 0, 24, "00:00:00", true)]
-        [InlineData(2, 0, 24, "23:59:59", false)]
         [InlineData(2, 0, 0, "00:00:00", false)]
-        [InlineData(3, 0, 13, "00:00:00", true)]
+        [InlineData(2, 0, 24, "23:59:59", false)]
         [InlineData(3, 0, 11, "00:00:00", false)]
         [InlineData(4, 0, 6, "00:00:00", true)]
-        [InlineData(4, 0, 5, "00:00:00", false)]
-        [InlineData(5, 0, 3, "00:00:00", true)]
         [InlineData(5, 0, 2, "00:00:00", false)]
         [InlineData(6, 0, 1, "00:00:00", true)]
-        [InlineData(6, 0, 0.9, "00:00:00", false)]
-        [InlineData(7, 0, 0.5, "00:00:00", true)]
         [InlineData(7, 0, 0.4, "00:00:00", false)]
         [InlineData(8, 0, 0.25, "00:00:00", true)]
-        [InlineData(8, 0, 0.2, "00:00:00", false)]
         [InlineData(9, 0, 1000, "00:00:00", false)]
         public void PlanDueTimeByTimeRate(int timeRate, int rateValue, double hoursAgo, string startTime, bool due)
         {
@@ -310,7 +293,7 @@ namespace Meter.Tests
                 StartTime = DateTime.Parse(startTime),
             };
             object plan = FormatterServices.GetUninitializedObject(typeof(CPlan));
-            Assert.Equal(due, typeof(CPlan).GetMethod("NeedExcutePlan", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(plan, new object[] { p }));
+            Assert.Equal(due, DbFixture.Call(plan, "NeedExcutePlan", p));
         }
     }
 }

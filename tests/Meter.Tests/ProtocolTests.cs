@@ -19,20 +19,10 @@ namespace Meter.Tests
     [Collection("db")]
     public class ProtocolTests
     {
-        static DataTable Q(string sql) { return MysqlHelper.GetDataSet(CSys_Global.mySQL_conn, CommandType.Text, sql, null).Tables[0]; }
-        static void Sql(string sql) { MysqlHelper.ExecuteNonQuery(CSys_Global.mySQL_conn, CommandType.Text, sql, null); }
-
-        /// <summary>Calls a form's own handler (click or bar item click) or private method.</summary>
-        static object Call(object o, string name, params object[] args)
-        {
-            MethodInfo m = o.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).First(x => x.Name == name);
-            return m.Invoke(o, m.GetParameters().Length == args.Length ? args : new object[m.GetParameters().Length]);
-        }
-
         /// <summary>The group's details as the reading jobs see them.</summary>
         static List<string> Details(int dpid)
         {
-            return Q("SELECT g.ProtoColGropName, d.* FROM tprotocoldetail d LEFT JOIN tprotocolgrop g ON g.ProtoColGropID = d.ProtocolGropID WHERE d.DPID = " + dpid + " ORDER BY d.ProtocolID")
+            return DbFixture.Rows("SELECT g.ProtoColGropName, d.* FROM tprotocoldetail d LEFT JOIN tprotocolgrop g ON g.ProtoColGropID = d.ProtocolGropID WHERE d.DPID = @p0 ORDER BY d.ProtocolID", dpid)
                 .Rows.Cast<DataRow>().Select(r => string.Join("|", r["ProtoColGropName"], r["ProtocolName"], r["ModbusFun"], r["FirstAddr"], r["Format"], r["Bytes"], r["Units"], r["OffsetAddr"])).ToList();
         }
 
@@ -52,7 +42,7 @@ namespace Meter.Tests
         {
             TreeList t = DbFixture.Field<TreeList>(f, "treeList1");
             t.FocusedNode = t.Nodes.Cast<TreeListNode>().First(n => n["FirstAddr"].ToString() == addr);
-            Call(f, "btnAdd_Click");
+            DbFixture.Call(f, "btnAdd_Click");
         }
 
         static List<string> Sel(frmProtocolDetail f)
@@ -66,13 +56,13 @@ namespace Meter.Tests
             frmDevProtocolUpd fp = new frmDevProtocolUpd { currDevProtocol = new TDevProtocol { DPName = "", DPDesCription = "", AllowDel = true }, FormStatus = Cconfig.C_FORM_STATUS_ADD };
             fp.Show();
             DbFixture.Field<Control>(fp, "edtDevProtocolName").Text = name;
-            Call(fp, "btnOK_Click");
+            DbFixture.Call(fp, "btnOK_Click");
             int dpid = CProtocolDB.getClass().getDevProtocolByDPName(name).DPID;
             foreach (string[] addrs in groups)
             {
                 frmProtocolDetail f = OpenDetail(new TProtocolGrop { DPID = dpid, ProtoColGropName = name + "_" + addrs[0] }, Cconfig.C_FORM_STATUS_ADD);
                 foreach (string a in addrs) Pick(f, a);
-                Call(f, "simpleButton1_Click");
+                DbFixture.Call(f, "simpleButton1_Click");
             }
             return dpid;
         }
@@ -82,7 +72,7 @@ namespace Meter.Tests
             frmDPProtocolList f = frmDPProtocolList.getClass();
             f.Show();
             Application.DoEvents();
-            Call(f, "locateByDPID", dpid);
+            DbFixture.Call(f, "locateByDPID", dpid);
             return f;
         }
 
@@ -98,11 +88,11 @@ namespace Meter.Tests
                 before = Details(dpid);
                 frmDPProtocolList f = OpenList(dpid);
                 var dpList = new List<TDPConfig_DP>();
-                Call(f, "AddDPNode", dpList, new TDevProtocol { DPID = dpid, DPName = "j16" });
-                Call(f, "SaveDPPacketToXML", dpList, Path.GetDirectoryName(file), Path.GetFileName(file), false);
-                Call(f, "barBtnDel_ItemClick");
+                DbFixture.Call(f, "AddDPNode", dpList, new TDevProtocol { DPID = dpid, DPName = "j16" });
+                DbFixture.Call(f, "SaveDPPacketToXML", dpList, Path.GetDirectoryName(file), Path.GetFileName(file), false);
+                DbFixture.Call(f, "barBtnDel_ItemClick");
                 Assert.Equal(0, CProtocolDB.getClass().getDevProtocolByDPName("j16").DPID);
-                Assert.Empty(Q("SELECT * FROM tprotocoldetail WHERE DPID = " + dpid).Rows);
+                Assert.Empty(DbFixture.Rows("SELECT * FROM tprotocoldetail WHERE DPID = @p0", dpid).Rows);
                 Assert.True(f.ImportDPList(file));
                 after = Details(CProtocolDB.getClass().getDevProtocolByDPName("j16").DPID);
                 Assert.True(f.ImportDPList(file));   // same name again: Yes replaces its groups and details
@@ -121,9 +111,9 @@ namespace Meter.Tests
             {
                 new frmMain_CB();
                 int dpid = BuildProtocol("j16used", new[] { "00 06" });
-                Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, DPID, ChanelID) VALUES (9, 'DTSD三相电表', 'j16used', " + dpid + ", 0)");
+                DbFixture.Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, DPID, ChanelID) VALUES (9, 'DTSD三相电表', 'j16used', @p0, 0)", dpid);
                 frmDPProtocolList f = OpenList(dpid);
-                Call(f, "barBtnDel_ItemClick");
+                DbFixture.Call(f, "barBtnDel_ItemClick");
                 f.Close();
                 Assert.Equal(dpid, CProtocolDB.getClass().getDevProtocolByDPName("j16used").DPID);
                 Assert.Single(Details(dpid));
@@ -138,21 +128,20 @@ namespace Meter.Tests
             {
                 new frmMain_CB();
                 int dpid = BuildProtocol("j17", new[] { "00 00", "00 02" }, new[] { "00 48", "00 4A" });
-                Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, DPID, ChanelID) VALUES (8, 'DTSD三相电表', 'j17', " + dpid + ", 0)");
-                int dev = (int)Q("SELECT MAX(DevID) FROM tdev").Rows[0][0];
+                int dev = DbFixture.Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, DPID, ChanelID) VALUES (8, 'DTSD三相电表', 'j17', @p0, 0)", dpid);
                 frmProtocolGropList f = frmProtocolGropList.getClass();
                 f.showData(dpid, "j17");
                 f.Show();
                 GridView v = DbFixture.Field<GridView>(f, "gridViewProtocolGrop");
                 Assert.Equal(2, v.RowCount);
                 DbFixture.Field<BarEditItem>(f, "edtFilter").EditValue = "00 48";
-                Call(f, "barButtonItem7_ItemClick");
+                DbFixture.Call(f, "barButtonItem7_ItemClick");
                 Assert.Equal(new[] { "j17_00 48" }, Enumerable.Range(0, v.RowCount).Select(i => v.GetDataRow(i)["ProtoColGropName"]));
-                Call(f, "barBtnSynDP_ItemClick");
-                Assert.Equal(Details(dpid).Select(s => s.Split('|')[3]), Q("SELECT FirstAddr FROM tdevreaddata WHERE DevID = " + dev + " ORDER BY ID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                DbFixture.Call(f, "barBtnSynDP_ItemClick");
+                Assert.Equal(Details(dpid).Select(s => s.Split('|')[3]), DbFixture.Rows("SELECT FirstAddr FROM tdevreaddata WHERE DevID = @p0 ORDER BY ID", dev).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
                 f.showData(dpid, "j17");
                 v.FocusedRowHandle = 0;
-                Call(f, "barBtnDel_ItemClick");
+                DbFixture.Call(f, "barBtnDel_ItemClick");
                 Assert.Equal(new[] { "j17_00 48" }, Details(dpid).Select(s => s.Split('|')[0]).Distinct());
                 Assert.Equal(1, v.RowCount);
                 f.Close();
@@ -175,9 +164,9 @@ namespace Meter.Tests
                 Assert.Equal(new[] { "00 00@0", "00 02@2", "00 04@4" }, Sel(f));
                 GridView v = DbFixture.Field<GridView>(f, "gridView_Sel");
                 v.FocusedRowHandle = 1;
-                Call(f, "btnDel_Click");  // middle: refused
+                DbFixture.Call(f, "btnDel_Click");  // middle: refused
                 v.FocusedRowHandle = 0;
-                Call(f, "btnDel_Click");
+                DbFixture.Call(f, "btnDel_Click");
                 Assert.Equal(new[] { "00 02@0", "00 04@2" }, Sel(f));
                 frmDefProtocolLib d = new frmDefProtocolLib();
                 d.FormStatus = Cconfig.C_FORM_STATUS_ADD;
@@ -187,9 +176,9 @@ namespace Meter.Tests
                 DbFixture.Field<ComboBox>(d, "cmbDataFormat").SelectedIndex = 0;
                 DbFixture.Field<Control>(d, "edtName").Text = "自定义";
                 DbFixture.Field<Control>(d, "edtFirstAddr").Text = "00 06";
-                Call(d, "simpleButton3_Click");
+                DbFixture.Call(d, "simpleButton3_Click");
                 Assert.True(d.IsDisposed);
-                Call(f, "simpleButton1_Click");
+                DbFixture.Call(f, "simpleButton1_Click");
                 Assert.Equal(new[] { "j18g|B相电压|4|00 02|0|4|V|0", "j18g|C相电压|4|00 04|0|4|V|2", "j18g|自定义|4|00 06|0|4||4" }, Details(dpid));
             });
             Assert.Equal(new[] { "添加协议成功！", "只能添加与分组首尾地址相连的协议！", "该协议已在分组中！", "只能移除分组中的第一条或最后一条协议！", "添加协议分组成功！" }, msgs);
@@ -206,15 +195,14 @@ namespace Meter.Tests
                     new frmMain_CB();
                     int dpid = BuildProtocol("j18read", new[] { "00 00", "00 02", "00 04" }, new[] { "01 56", "01 58" });
                     TDev meter = ParamTests.Meter(sim);
-                    Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, DPID, ChanelID) VALUES (1, 'DTSD三相电表', 'j18read', " + dpid + ", " + meter.chanelID + ")");
-                    dev = (int)Q("SELECT MAX(DevID) FROM tdev").Rows[0][0];
+                    dev = DbFixture.Sql("INSERT INTO tdev(DevAddress, DevModel, DevName, DPID, ChanelID) VALUES (1, 'DTSD三相电表', 'j18read', @p0, @p1)", dpid, meter.chanelID);
                     CreadDataDB.getClass().saveInitReadDataDB(dpid, dev);
                     CPlanDev pd = new CPlanDev { devID = dev, DPID = dpid, chanelID = meter.chanelID, devAddress = 1 };
                     Assert.Equal(1, CSys_Global.getClass().getReadMeter().ReadDevData_ALL(ref pd, Cconfig.C_PLAN_TYPE_NORMAL));
                 });
             }
             finally { sim.Stop(); }
-            var v = Q("SELECT FirstAddr, Value FROM tdevreaddata WHERE DevID = " + dev + " ORDER BY ID").Rows.Cast<DataRow>().ToDictionary(r => r[0].ToString(), r => double.Parse(r[1].ToString()));
+            var v = DbFixture.Rows("SELECT FirstAddr, Value FROM tdevreaddata WHERE DevID = @p0 ORDER BY ID", dev).Rows.Cast<DataRow>().ToDictionary(r => r[0].ToString(), r => double.Parse(r[1].ToString()));
             Assert.Equal(new[] { "00 00", "00 02", "00 04", "01 56", "01 58" }, v.Keys);
             Assert.All(new[] { "00 00", "00 02", "00 04" }, a => Assert.InRange(v[a], 225, 235));
             Assert.InRange(v["01 56"], 3000, 4000);

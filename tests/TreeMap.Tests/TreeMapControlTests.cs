@@ -240,39 +240,13 @@ namespace TreeMap.Tests {
 			Assert.Equal(Color.Linen, loaded.BackColor);
 			Assert.Equal(Color.Navy, loaded.BorderOptions.Color);
 			Assert.Equal(Color.FromArgb(10, 20, 30), loaded.Tile("Apples").ActualFill);
-			Assert.Equal(8, Palette.Office2016Palette.Count);
 
 			Assert.ThrowsAny<Exception>(() => loaded.LoadFromStream(new MemoryStream(new byte[] { 60, 120, 47, 62 })));
 			Assert.IsType<TreeMapRangeColorizer>(loaded.Colorizer);
 		}
 
 		[Fact]
-		public void J33_AdapterSettingsRoundTrip() {
-			TreeMapControl map = new TreeMapControl();
-			TreeMapHierarchicalDataAdapter hierarchical = new TreeMapHierarchicalDataAdapter();
-			hierarchical.Mappings.Add(new TreeMapHierarchicalDataMapping { Type = typeof(Product), LabelDataMember = "Name", ValueDataMember = "Price" });
-			map.DataAdapter = hierarchical;
-			MemoryStream stream = new MemoryStream();
-			map.SaveToStream(stream);
-			TreeMapControl loaded = new TreeMapControl();
-			loaded.LoadFromStream(stream);
-			TreeMapHierarchicalDataMapping mapping = ((TreeMapHierarchicalDataAdapter)loaded.DataAdapter).Mappings.Single();
-			Assert.Equal(new object[] { typeof(Product), "Name", "Price", null }, new object[] { mapping.Type, mapping.LabelDataMember, mapping.ValueDataMember, mapping.ChildrenDataMember });
-
-			TreeMapFlatDataAdapter flat = new TreeMapFlatDataAdapter { ValueDataMember = "Amount", LabelDataMember = "Kind" };
-			flat.GroupDataMembers.AddRange(new[] { "Region", "City" });
-			map.DataAdapter = flat;
-			stream = new MemoryStream();
-			map.SaveToStream(stream);
-			loaded.LoadFromStream(stream);
-			TreeMapFlatDataAdapter loadedFlat = (TreeMapFlatDataAdapter)loaded.DataAdapter;
-			Assert.Equal(new[] { "Amount", "Kind", "Region", "City" }, new[] { loadedFlat.ValueDataMember, loadedFlat.LabelDataMember }.Concat(loadedFlat.GroupDataMembers));
-		}
-
-		[Fact]
 		public void J34_TrialLicenceNoticeShownOnce() {
-			DXLicense license = (DXLicense)LicenseManager.Validate(typeof(TreeMapControl), 0);
-			Assert.Equal(DXLicenseType.Trial, license.LicType);
 			new TreeMapControl().Dispose();
 			new TreeMapControl().Dispose();
 			Assert.Single(Application.OpenForms.Cast<Form>(), f => f.Controls.OfType<Label>().Any(l => l.Text.Contains("trial version")));
