@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using MySql.Data.MySqlClient;
 
 namespace org.fennolor.soft.DB_ec
 {
@@ -80,6 +81,60 @@ namespace org.fennolor.soft.DB_ec
             // For example, rate type 1 gives the filter " and DevRateType = 1 ".
             string strWhere = string.Format(" and DevRateType = {0} ", devRateType);
             return getGroupList_DIC(strWhere);
+        }
+
+        /// <summary>
+        /// 添加电价方案，返回新方案的编号
+        /// </summary>
+        public int AddGroup(string name, byte devRateType, string description)
+        {
+            string strSql = " Insert into tPriceGroup(PriceGroupName, DevRateType, Description) Values(@Name, @DevRateType, @Description); Select LAST_INSERT_ID() ";
+            MySqlParameter[] parameters = new MySqlParameter[] {
+                new MySqlParameter("@Name", name),
+                new MySqlParameter("@DevRateType", devRateType),
+                new MySqlParameter("@Description", description)
+            };
+            return Convert.ToInt32(MysqlHelper.GetDataSet(m_MySQLConn, CommandType.Text, strSql, parameters).Tables[0].Rows[0][0]);
+        }
+
+        /// <summary>
+        /// 修改电价方案；其时段电价删去，由 AddDetail 重新写入
+        /// </summary>
+        public void UpdGroup(int groupID, string name, byte devRateType, string description)
+        {
+            string strSql = " Update tPriceGroup set PriceGroupName = @Name, DevRateType = @DevRateType, Description = @Description Where PriceGroupID = @PriceGroupID; " +
+                            " Delete from tPriceDatail Where PriceGroupID = @PriceGroupID ";
+            MySqlParameter[] parameters = new MySqlParameter[] {
+                new MySqlParameter("@Name", name),
+                new MySqlParameter("@DevRateType", devRateType),
+                new MySqlParameter("@Description", description),
+                new MySqlParameter("@PriceGroupID", groupID)
+            };
+            MysqlHelper.ExecuteNonQuery(m_MySQLConn, CommandType.Text, strSql, parameters);
+        }
+
+        /// <summary>
+        /// 添加电价方案的一个时段电价
+        /// </summary>
+        public void AddDetail(int groupID, int rateName, string priceName, decimal price)
+        {
+            string strSql = " Insert into tPriceDatail(PriceGroupID, RateName, PriceName, Price) Values(@PriceGroupID, @RateName, @PriceName, @Price) ";
+            MySqlParameter[] parameters = new MySqlParameter[] {
+                new MySqlParameter("@PriceGroupID", groupID),
+                new MySqlParameter("@RateName", rateName.ToString()),
+                new MySqlParameter("@PriceName", priceName),
+                new MySqlParameter("@Price", price)
+            };
+            MysqlHelper.ExecuteNonQuery(m_MySQLConn, CommandType.Text, strSql, parameters);
+        }
+
+        /// <summary>
+        /// 删除电价方案及其时段电价
+        /// </summary>
+        public void DelGroup(int groupID)
+        {
+            string strSql = " Delete from tPriceDatail Where PriceGroupID = @PriceGroupID; Delete from tPriceGroup Where PriceGroupID = @PriceGroupID ";
+            MysqlHelper.ExecuteNonQuery(m_MySQLConn, CommandType.Text, strSql, new MySqlParameter("@PriceGroupID", groupID));
         }
     }
 }
