@@ -268,3 +268,6 @@ INSERT INTO tcaption(Code, L1) VALUES
 
 -- Parameter dialogs (frmsUpdParam).
 INSERT INTO tcaption(Code, L1) VALUES (3261, '权限验证'), (3262, '费率'), (3263, '起始时间'), (3264, '时段');
+
+-- Price group dialog (frmUpdPriceGroup): the one period of a single-rate group.
+INSERT INTO tcaption(Code, L1) VALUES (3265, '全时段');
