@@ -297,6 +297,7 @@ namespace org.fennolor.soft.Forms_ec
             this.barBtnDel.Id = 2;
             this.barBtnDel.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("barBtnDel.LargeGlyph")));
             this.barBtnDel.Name = "barBtnDel";
+            this.barBtnDel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnDel_ItemClick);
             // 
             // barButtonItem5
             // 
@@ -305,6 +306,7 @@ namespace org.fennolor.soft.Forms_ec
             this.barButtonItem5.Id = 3;
             this.barButtonItem5.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("barButtonItem5.LargeGlyph")));
             this.barButtonItem5.Name = "barButtonItem5";
+            this.barButtonItem5.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem5_ItemClick);
             // 
             // barDockControl1
             // 

@@ -121,6 +121,48 @@ namespace org.fennolor.soft.Forms_ec
 
         private void barBtnAdd_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            UpdPriceGroup(null);
+        }
+
+        private void barButtonItem5_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            DataRow rowData = gridView_PriceGroup.GetDataRow(gridView_PriceGroup.FocusedRowHandle);
+            if (rowData != null)
+            {
+                UpdPriceGroup(rowData);
+            }
+        }
+
+        /// <summary>
+        /// 添加（group 为 null）或修改电价方案，保存后刷新列表
+        /// </summary>
+        private void UpdPriceGroup(DataRow group)
+        {
+            frmUpdPriceGroup frm = frmUpdPriceGroup.getClass();
+            frm.InitForm(group);
+            if (frm.ShowDialog() == DialogResult.OK)
+            {
+                InitForm();
+            }
+        }
+
+        private void barBtnDel_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            DataRow rowData = gridView_PriceGroup.GetDataRow(gridView_PriceGroup.FocusedRowHandle);
+            if (rowData == null || CToolunit.showMessHintQuestion(Cconfig.getStrText(Cconfig.C_TEXT_DEL_QUE)) != DialogResult.Yes)
+            {
+                return;
+            }
+            try
+            {
+                CDbPriceGroup.getClass().DelGroup(Convert.ToInt32(rowData["PriceGroupID"]));
+                CToolunit.showMessHint(Cconfig.getStrText(1022));
+                InitForm();
+            }
+            catch (Exception ex)
+            {
+                CToolunit.showMessHintError(ex.Message);
+            }
         }
 
         private void gridView_PriceGroup_CustomColumnDisplayText(object sender,
