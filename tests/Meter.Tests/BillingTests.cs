@@ -127,6 +127,37 @@ namespace Meter.Tests
         }
 
         [Fact]
+        public void J27_AddEditAndDeletePriceGroups()
+        {
+            var msgs = DbFixture.RunSta(() =>
+            {
+                frmPriceGroup frm = new frmPriceGroup();
+                var view = DbFixture.Field<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gridView_PriceGroup");
+                Action<string> focus = name => view.FocusedRowHandle = Rows(frm, "gridControl_PriceGroup").Rows.Cast<DataRow>().ToList().FindIndex(r => (string)r["PriceGroupName"] == name);
+                Action<string, string[]> save = (handler, values) =>   // editor name, value, ...
+                {
+                    DbFixture.WhenShown<frmUpdPriceGroup>(dlg =>
+                    {
+                        for (int i = 0; i < values.Length; i += 2) DbFixture.Field<DevExpress.XtraEditors.BaseEdit>(dlg, values[i]).EditValue = values[i + 1];
+                        DbFixture.Click(dlg, "btnOK_Click");
+                    });
+                    DbFixture.Call(frm, handler);
+                };
+                save("barBtnAdd_ItemClick", new[] { "edtGroupName", "J27单", "edtPrice1", "0.6" });
+                save("barBtnAdd_ItemClick", new[] { "edtGroupName", "J27复", "cmbDevRateType", "复费率表", "edtPrice1", "1.2", "edtPrice2", "1", "edtPrice3", "0.6", "edtPrice4", "0.3" });
+                focus("J27复");
+                save("barButtonItem5_ItemClick", new[] { "edtGroupName", "J27复改", "edtPrice4", "0.35" });
+                focus("J27单");
+                DbFixture.Call(frm, "barBtnDel_ItemClick");
+            });
+            Assert.Equal(new[] { "保存成功！", "保存成功！", "保存成功！", "确定要删除选中的记录吗？", "删除成功！" }, msgs);
+            DataTable periods = DbFixture.Rows("SELECT CONCAT(RateName, PriceName, Price) FROM tpricedatail d JOIN tpricegroup g ON d.PriceGroupID = g.PriceGroupID WHERE PriceGroupName = @p0 AND DevRateType = 1 ORDER BY RateName", "J27复改");
+            Assert.Equal(new[] { "1尖1.2000", "2峰1.0000", "3平0.6000", "4谷0.3500" }, periods.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal(0, DbFixture.Sql("SELECT COUNT(*) FROM tpricegroup WHERE PriceGroupName = @p0", "J27单"));
+            Assert.Equal(0, DbFixture.Sql("SELECT COUNT(*) FROM tpricedatail WHERE PriceGroupID NOT IN (SELECT PriceGroupID FROM tpricegroup)"));
+        }
+
+        [Fact]
         public void J28_ArrearageListDetailAndPreviewData()
         {
             AddBuilding("J28楼", "J28-101", "J28-102");
