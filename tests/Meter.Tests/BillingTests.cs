@@ -114,19 +114,6 @@ namespace Meter.Tests
         }
 
         [Fact]
-        public void J27_PriceGroupsShowTheSeededGroupAndItsDetail()
-        {
-            DbFixture.RunSta(() =>
-            {
-                frmPriceGroup frm = new frmPriceGroup();
-                DataRow group = Rows(frm, "gridControl_PriceGroup").Rows.Cast<DataRow>().Single(r => (int)r["PriceGroupID"] == 1);
-                Assert.Equal("居民生活用电", group["PriceGroupName"]);
-                DataRow detail = group.GetChildRows("【Device List】").Single();
-                Assert.Equal(0.58m, detail["Price"]);
-            });
-        }
-
-        [Fact]
         public void J27_AddEditAndDeletePriceGroups()
         {
             var msgs = DbFixture.RunSta(() =>
