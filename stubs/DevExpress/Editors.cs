@@ -58,7 +58,8 @@ namespace DevExpress.XtraEditors
     {
         public TextEdit() : this(new RepositoryItemTextEdit()) { }
         internal TextEdit(RepositoryItemTextEdit p) : this(new TextBox(), p) { }
-        protected TextEdit(Control inner, RepositoryItemTextEdit p) : base(inner, p) { inner.TextChanged += (s, e) => RaiseEditValueChanged(); }
+        protected TextEdit(Control inner, RepositoryItemTextEdit p) : base(inner, p) { inner.TextChanged += (s, e) => OnTextEdited(); }
+        protected virtual void OnTextEdited() { RaiseEditValueChanged(); }
         public RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)props;
         protected override void ApplyProperties()
         {
@@ -93,6 +94,8 @@ namespace DevExpress.XtraEditors
             Combo.SelectionChangeCommitted += (s, e) => SelectedIndex = Combo.SelectedIndex;
         }
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)props;
+        // an item picked in the list (mouse or keys) sets its text first: the index follows before the handlers run
+        protected override void OnTextEdited() { int i = Combo.SelectedIndex; if (i >= 0 && i < Properties.Items.Count && Properties.Items[i].ToString() == Text) SelectedIndex = i; base.OnTextEdited(); }
         public int SelectedIndex
         {
             get => selectedIndex < Properties.Items.Count ? selectedIndex : -1;

@@ -127,7 +127,7 @@ namespace Meter.Tests
             return DbFixture.Field<TreeList>(f, "treeList_DevList").Nodes.Cast<TreeListNode>().Single(n => (string)n["NAME"] == "edit-ch");
         }
 
-        /// <summary>J12: the history chart tab needs a one-day range; with two days the page change is put back, with its warning.</summary>
+        /// <summary>J12: a date preset picked in the list sets its dates; the history chart tab needs a one-day range; with two days the page change is put back, with its warning.</summary>
         [Fact]
         public void DeviceHistoryChartTabRefusesARangeOfTwoDays()
         {
@@ -137,6 +137,10 @@ namespace Meter.Tests
                 new frmMain_CB();
                 frmDevReadShow f = frmDevReadShow.getClass();
                 f.Show();
+                ComboBox list = DbFixture.Field<ComboBox>(DbFixture.Field<ComboBoxEdit>(f, "cmbDtSel"), "inner");
+                typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+                list.SelectedIndex = 1;   // 昨天, picked in the list
+                Assert.Equal(DateTime.Today.AddDays(-1), DbFixture.Field<DateEdit>(f, "dateEdit_End").DateTime);
                 DbFixture.Field<DateEdit>(f, "dateEdit_Start").DateTime = DateTime.Today.AddDays(-1);
                 DbFixture.Field<DateEdit>(f, "dateEdit_End").DateTime = DateTime.Today;
                 XtraTabControl tabs = DbFixture.Field<XtraTabControl>(f, "xtraTabControl1");
