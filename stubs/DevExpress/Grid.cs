@@ -353,6 +353,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public int LocateByValue(int startRowHandle, GridColumn column, object value)
         {
+            if (column == null) return InvalidRowHandle;
             for (int i = Math.Max(0, startRowHandle); i < rows.Count; i++)
             {
                 object v = GetValue(rows[i], column);

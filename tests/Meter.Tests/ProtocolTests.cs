@@ -137,6 +137,8 @@ namespace Meter.Tests
                 DbFixture.Field<BarEditItem>(f, "edtFilter").EditValue = "00 48";
                 DbFixture.Call(f, "barButtonItem7_ItemClick");
                 Assert.Equal(new[] { "j17_00 48" }, Enumerable.Range(0, v.RowCount).Select(i => v.GetDataRow(i)["ProtoColGropName"]));
+                DbFixture.WhenShown<frmProtocolDetail>(d => d.Close());
+                DbFixture.Call(f, "barBtnUpd_ItemClick");   // the list is reloaded and the group looked up again
                 DbFixture.Call(f, "barBtnSynDP_ItemClick");
                 Assert.Equal(Details(dpid).Select(s => s.Split('|')[3]), DbFixture.Rows("SELECT FirstAddr FROM tdevreaddata WHERE DevID = @p0 ORDER BY ID", dev).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
                 f.showData(dpid, "j17");
