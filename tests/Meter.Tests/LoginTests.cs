@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using org.fennolor.soft;
 using org.fennolor.soft.DB;
@@ -42,24 +43,31 @@ namespace Meter.Tests
         }
 
         [Fact]
-        public void J2_ChangeOwnPasswordNeedsTheOldOne()
+        public void J2_ChangeOwnPasswordNeedsTheOldOneTwiceInASession()
         {
             TLoginInfo info = new TLoginInfo { LoginUser = "j2", Pass = "old", LoginType = 1 };
             CLoginDB.getClass().Add(info);
+            TLoginInfo was = CSys_Global.getClass().m_CurrLoginInfo;
+            CSys_Global.getClass().m_CurrLoginInfo = info;
             var msgs = DbFixture.RunSta(() =>
             {
-                frmLoginUpdPass frm = frmLoginUpdPass.getClass(info);
-                SetText(frm, "edtOldPass", "bad");
-                SetText(frm, "edtNewPass1", "new");
-                SetText(frm, "edtNewPass2", "new");
-                DbFixture.Click(frm, "btnOK_Click");
-                SetText(frm, "edtOldPass", "old");
-                DbFixture.Click(frm, "btnOK_Click");
-                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                ToolStripItem item = new frmMain_CB().MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(m => m.Text == "修改密码");
+                foreach (string[] p in new[] { new[] { "bad", "old", "new" }, new[] { "new", "new2" } })   // the old passwords typed, then the new one
+                {
+                    DbFixture.WhenShown<frmLoginUpdPass>(frm =>
+                    {
+                        SetText(frm, "edtNewPass1", p.Last());
+                        SetText(frm, "edtNewPass2", p.Last());
+                        foreach (string old in p.Take(p.Length - 1)) { SetText(frm, "edtOldPass", old); DbFixture.Click(frm, "btnOK_Click"); }
+                        frm.Close();
+                    });
+                    item.PerformClick();
+                }
             });
-            Assert.Equal(new[] { "输入的原密码错误。", "新密码已经成功修改。" }, msgs);
-            Assert.True(CanLogin("j2", "new"));
-            Assert.False(CanLogin("j2", "old"));
+            CSys_Global.getClass().m_CurrLoginInfo = was;
+            Assert.Equal(new[] { "输入的原密码错误。", "新密码已经成功修改。", "新密码已经成功修改。" }, msgs);
+            Assert.True(CanLogin("j2", "new2"));
+            Assert.False(CanLogin("j2", "new"));
         }
 
         [Fact]

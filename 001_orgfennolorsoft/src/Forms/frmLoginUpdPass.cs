@@ -11,6 +11,8 @@ namespace org.fennolor.soft.Forms
     public partial class frmLoginUpdPass : Form
     {
         private TLoginInfo m_LoginInfo;
+        /// <summary>The login info, with the new password after an OK.</summary>
+        public TLoginInfo LoginInfo { get { return m_LoginInfo; } }
         /// <summary>
         /// Single shared instance. FormClosed clears it, so the next getClass call builds a fresh
         /// form.

@@ -129,7 +129,7 @@ namespace org.fennolor.soft.Forms
         private void iniMenu()
         {
             ToolStripMenuItem menuSys = addMenu("系统");
-            addMenuItem(menuSys, "修改密码", () => frmLoginUpdPass.getClass(CSys_Global.getClass().m_CurrLoginInfo).ShowDialog());
+            addMenuItem(menuSys, "修改密码", () => { frmLoginUpdPass frm = frmLoginUpdPass.getClass(CSys_Global.getClass().m_CurrLoginInfo); if (frm.ShowDialog() == DialogResult.OK) CSys_Global.getClass().m_CurrLoginInfo = frm.LoginInfo; });
             addMenuItem(menuSys, "添加登录账号", () => frmLoginUpdInfo.getClass().ShowDialog());
             addMenuItem(menuSys, "数据库连接设置", () => { frmDBConnSet frm = frmDBConnSet.getClass(); frm.iniForm(Cconfig.gMySQL_Config); frm.ShowDialog(); });
             addMenuItem(menuSys, "数据库备份/还原", () => frmDbManage.getClass().ShowDialog());
