@@ -119,6 +119,7 @@ namespace org.fennolor.soft
             tdev.devName = Convert.ToString(row["devName"]);
             tdev.lastsate = (bool)row["lastsate"];
             tdev.DPName = row["DPName"].ToString();
+            tdev.Devdescription = row["Devdescription"].ToString();
             return tdev;
         }
         /// <summary>

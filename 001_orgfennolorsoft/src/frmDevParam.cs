@@ -162,6 +162,7 @@ namespace org.fennolor.soft
                 cmbChanels.Enabled = false;
                 this.edtDevName.Text = currDEV.devName;
                 this.edtAddress.Text = Convert.ToString(currDEV.devAddress);
+                this.memoTextDescription.Text = currDEV.Devdescription;
                 this.lastDPID = currDEV.DPID;
                 toIndex = CToolunit.findCategoryListIdex(protocolCategoryList, currDEV.DPID);
                 cmbProtocolGropID.SelectedIndex = toIndex;

@@ -216,6 +216,7 @@ namespace Meter.Tests
                             ComboBox dp = F<ComboBox>(p, "cmbProtocolGropID");
                             dp.SelectedIndex = dp.Items.IndexOf("j8");
                             F<DevExpress.XtraEditors.SpinEdit>(p, "edtAddress").Text = i.ToString();
+                            F<DevExpress.XtraEditors.MemoEdit>(p, "memoTextDescription").Text = "desc-" + i;
                             DbFixture.Click(p, "btnOK_Click");
                         }
                         p.Close();
@@ -233,7 +234,7 @@ namespace Meter.Tests
                     f.Close();
                 });
                 Assert.Equal(new[] { "添加协议成功！", "添加协议分组成功！" }.Concat(Enumerable.Repeat("添加设备成功！是否继续添加？", 10)).Concat(new[] { "未注册版本最多只能添加10台设备！", "保存成功！" }), msgs.Where(m => !m.Contains("DevModelPIC")));   // the test host has no model pictures
-                Assert.Equal(new[] { "J8-1", "J8-second" }, DbFixture.Rows("SELECT DevName FROM tdev ORDER BY DevID LIMIT 2").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                Assert.Equal(new[] { "J8-1 desc-1", "J8-second desc-2" }, DbFixture.Rows("SELECT CONCAT(DevName, ' ', Devdescription) FROM tdev ORDER BY DevID LIMIT 2").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
                 Assert.Equal(10, DbFixture.Rows("SELECT * FROM tdevreaddata r JOIN tdev d ON d.DevID = r.DevID").Rows.Count);
             }
             finally
