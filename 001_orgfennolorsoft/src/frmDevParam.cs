@@ -11,8 +11,8 @@ namespace org.fennolor.soft
     public partial class frmDevParam : Form
     {
         /// <summary>
-        /// Set by the caller before the form loads. The duplicate-address check and the tree
-        /// refresh use this value, not the channel picked in the list.
+        /// Set by the caller before the form loads; 0 lets the user pick the channel. The
+        /// duplicate-address check and the tree refresh use the channel picked (currDEV.chanelID).
         /// </summary>
         public int m_ChanelID;
         /// <summary>
@@ -202,7 +202,7 @@ namespace org.fennolor.soft
                     int oldDevID=0;
                     // This has to run after checkInputData so that currDEV.devAddress holds the
                     // newly entered address.
-                    if (CDevDB.getClass().getDevCountByChanelID_DevAddr(this.m_ChanelID, currDEV.devAddress,ref oldDevID) > 0)
+                    if (CDevDB.getClass().getDevCountByChanelID_DevAddr(currDEV.chanelID, currDEV.devAddress,ref oldDevID) > 0)
                     {
                         bool needWarn = true;
                         if(FormStatus == Cconfig.C_FORM_STATUS_UPD)
@@ -239,7 +239,7 @@ namespace org.fennolor.soft
                             // 更新初始化采集列表
                             CreadDataDB.getClass().saveInitReadDataDB(currDEV.DPID, currDEVID);
                             //刷新树节点用于增加网络节点
-                            TreeNode currNode = frmMain_CB.getClass().getChannelTreeNode(this.m_ChanelID);
+                            TreeNode currNode = frmMain_CB.getClass().getChannelTreeNode(currDEV.chanelID);
                             frmMain_CB.getClass().refreshTree_Main("", currNode);
                             // Keeps the form open for another add. Address, protocol and
                             // description stay as they are, so the next device needs a new address

@@ -231,9 +231,21 @@ namespace Meter.Tests
                         DbFixture.Click(p, "btnOK_Click");
                     });
                     DbFixture.Call(f, "barBtnUpdDev_ItemClick");
+                    f.showData(0, "");   // 全部设备: the channel is picked in the form
+                    DbFixture.WhenShown<frmDevParam>(p =>
+                    {
+                        F<ComboBox>(p, "cmbChanels").SelectedIndex = F<List<categoryItem>>(p, "chanelCategoryList").FindIndex(c => c.Value == ch);
+                        F<ComboBox>(p, "cmbDevModel").SelectedIndex = 0;
+                        F<ComboBox>(p, "cmbProtocolGropID").SelectedIndex = F<ComboBox>(p, "cmbProtocolGropID").Items.IndexOf("j8");
+                        F<TextBox>(p, "edtDevName").Text = "J8-again";
+                        F<DevExpress.XtraEditors.SpinEdit>(p, "edtAddress").Text = "1";
+                        DbFixture.Click(p, "btnOK_Click");
+                        p.Close();
+                    });
+                    DbFixture.Call(f, "barBtnAdd_ItemClick");
                     f.Close();
                 });
-                Assert.Equal(new[] { "添加协议成功！", "添加协议分组成功！" }.Concat(Enumerable.Repeat("添加设备成功！是否继续添加？", 10)).Concat(new[] { "未注册版本最多只能添加10台设备！", "保存成功！" }), msgs.Where(m => !m.Contains("DevModelPIC")));   // the test host has no model pictures
+                Assert.Equal(new[] { "添加协议成功！", "添加协议分组成功！" }.Concat(Enumerable.Repeat("添加设备成功！是否继续添加？", 10)).Concat(new[] { "未注册版本最多只能添加10台设备！", "保存成功！", Cconfig.getStrText(1110) }), msgs.Where(m => !m.Contains("DevModelPIC")));   // the test host has no model pictures
                 Assert.Equal(new[] { "J8-1 desc-1", "J8-second desc-2" }, DbFixture.Rows("SELECT CONCAT(DevName, ' ', Devdescription) FROM tdev ORDER BY DevID LIMIT 2").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
                 Assert.Equal(10, DbFixture.Rows("SELECT * FROM tdevreaddata r JOIN tdev d ON d.DevID = r.DevID").Rows.Count);
             }
