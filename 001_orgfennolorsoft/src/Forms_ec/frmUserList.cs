@@ -40,7 +40,7 @@ namespace org.fennolor.soft.Forms_ec
             try
             {
                 gridControl_UserList.DataSource = CDbUserInfo.getClass().getList(sFilter).Tables[0];
-                BringToFront();
+                Activate();
             }
             catch (Exception ex)
             {
