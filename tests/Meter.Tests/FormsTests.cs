@@ -127,6 +127,22 @@ namespace Meter.Tests
             return DbFixture.Field<TreeList>(f, "treeList_DevList").Nodes.Cast<TreeListNode>().Single(n => (string)n["NAME"] == "edit-ch");
         }
 
+        /// <summary>The tree's root keeps its caption when a maximized window has changed the main window's text.</summary>
+        [Fact]
+        public void TreeRootKeepsItsCaptionUnderAMaximizedWindow()
+        {
+            string root = null;
+            DbFixture.RunSta(() =>
+            {
+                frmMain_CB main = new frmMain_CB();
+                main.Show();
+                main.ShowMDIChild(new Form { Text = "设备列表", WindowState = FormWindowState.Maximized });
+                main.refreshTree_Main("Project_Node", null);
+                root = DbFixture.Field<TreeView>(main, "treeView_Main").Nodes[0].Text;
+            });
+            Assert.Equal("EEM抄表系统", root);
+        }
+
         /// <summary>J12: a date preset picked in the list sets its dates; the history chart tab needs a one-day range; with two days the page change is put back, with its warning.</summary>
         [Fact]
         public void DeviceHistoryChartTabRefusesARangeOfTwoDays()

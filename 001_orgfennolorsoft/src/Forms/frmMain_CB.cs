@@ -176,7 +176,7 @@ namespace org.fennolor.soft.Forms
         {
             treeView_Main.Nodes.Clear();
             string sPrjName = Cconfig.gConfigXML.GetProjectName();
-            TreeNode root = treeView_Main.Nodes.Add(sPrjName == "" ? Text : sPrjName);
+            TreeNode root = treeView_Main.Nodes.Add(sPrjName == "" ? "EEM抄表系统" : sPrjName);
             root.Tag = "Project_Node";
             DataSet ds = CcommChanelDB.getClass().getCommChanelsDataSet();
             foreach (DataRow dr in ds.Tables[0].Rows)
