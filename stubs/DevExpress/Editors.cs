@@ -90,7 +90,9 @@ namespace DevExpress.XtraEditors
         public ComboBoxEdit() : this(new RepositoryItemComboBox()) { }
         internal ComboBoxEdit(RepositoryItemComboBox p) : base(new ComboBox(), p)
         {
-            Combo.DropDown += (s, e) => { Combo.Items.Clear(); Combo.Items.AddRange(Properties.Items.ToArray()); };
+            EventHandler load = (s, e) => { Combo.Items.Clear(); Combo.Items.AddRange(Properties.Items.ToArray()); if (SelectedIndex >= 0) Combo.SelectedIndex = SelectedIndex; };
+            Combo.Enter += load;   // the list is there for the first click and for the arrow keys
+            Combo.DropDown += load;
             Combo.SelectionChangeCommitted += (s, e) => SelectedIndex = Combo.SelectedIndex;
         }
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)props;
