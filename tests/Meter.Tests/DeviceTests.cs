@@ -363,8 +363,8 @@ namespace Meter.Tests
             double[] kWh = his.Select("FirstAddr = '00 48'", "ReadTime").Select(r => double.Parse(r["Value"].ToString())).ToArray();
             Assert.True(kWh[1] > kWh[0]);
             DataRow e = dl.Select("FirstAddr = '00 48'").Single();
-            Assert.Equal(kWh[1], Convert.ToDouble(e["EndValue"]), 1);
-            Assert.Equal(Convert.ToDouble(e["EndValue"]) - Convert.ToDouble(e["StartValue"]), Convert.ToDouble(e["DValue"]), 1);
+            Assert.Equal(kWh[1], Convert.ToDouble(e["EndValue"]), 0.01);
+            Assert.Equal(Convert.ToDouble(e["EndValue"]) - Convert.ToDouble(e["StartValue"]), Convert.ToDouble(e["DValue"]), 0.01);
             Assert.Empty(left.Rows);
         }
 

@@ -198,7 +198,7 @@ namespace Meter.Tests
             Assert.Equal(before + 3, DbFixture.Sql(his, devs[0]));
             DataTable dl = DbFixture.Rows("SELECT EndValue, DValue, Year, Month FROM tdevelectricity WHERE DevID = @p0 AND FirstAddr='00 48'", devs[1]);
             double last = Convert.ToDouble(DbFixture.Rows("SELECT Value FROM tdevreaddatahis WHERE DevID = @p0 AND FirstAddr='00 48' ORDER BY ReadTime DESC LIMIT 1", devs[1]).Rows[0][0]);
-            Assert.Equal(last, Convert.ToDouble(dl.Rows.Cast<DataRow>().Single()["EndValue"]), 1);
+            Assert.Equal(last, Convert.ToDouble(dl.Rows.Cast<DataRow>().Single()["EndValue"]), 0.01);
             Assert.True(last > 2000 && DateTime.Today.Month == Convert.ToInt32(dl.Rows[0]["Month"]));
         }
 
