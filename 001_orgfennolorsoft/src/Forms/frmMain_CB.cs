@@ -14,6 +14,8 @@ namespace org.fennolor.soft.Forms
     {
         public const byte TREE_ACT_DEV_NODE = 10;
         public const byte TREE_ACT_CHANEL_NODE = 1;
+        /// <summary>The window's title, and the tree root's caption when no project name is set.</summary>
+        private const string SYSTEM_NAME = "EEM抄表系统";
 
         private static frmMain_CB m_frm;
 
@@ -95,7 +97,7 @@ namespace org.fennolor.soft.Forms
             timer_Plan.Tick += timer_Plan_Tick;
 
             IsMdiContainer = true;
-            Text = "EEM抄表系统";
+            Text = SYSTEM_NAME;
             Size = new Size(1200, 800);
             WindowState = FormWindowState.Maximized;
             MainMenuStrip = menuMain;
@@ -176,7 +178,7 @@ namespace org.fennolor.soft.Forms
         {
             treeView_Main.Nodes.Clear();
             string sPrjName = Cconfig.gConfigXML.GetProjectName();
-            TreeNode root = treeView_Main.Nodes.Add(sPrjName == "" ? "EEM抄表系统" : sPrjName);
+            TreeNode root = treeView_Main.Nodes.Add(sPrjName == "" ? SYSTEM_NAME : sPrjName);
             root.Tag = "Project_Node";
             DataSet ds = CcommChanelDB.getClass().getCommChanelsDataSet();
             foreach (DataRow dr in ds.Tables[0].Rows)
