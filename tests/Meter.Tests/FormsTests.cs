@@ -34,7 +34,7 @@ namespace Meter.Tests
         }
 
         /// <summary>The row counts of the tables the form bound to its grids and trees.</summary>
-        static List<int> CheckShown(Form f)
+        static List<int> RowCounts(Form f)
         {
             var counts = new List<int>();
             foreach (GridControl g in Fields<GridControl>(f))
@@ -82,7 +82,7 @@ namespace Meter.Tests
                     Form f = make();
                     f.Show();
                     Application.DoEvents();
-                    shown[f.GetType().Name] = CheckShown(f);
+                    shown[f.GetType().Name] = RowCounts(f);
                     f.Close();
                 }
             });
