@@ -96,8 +96,17 @@ namespace DevExpress.XtraEditors
             Combo.SelectionChangeCommitted += (s, e) => SelectedIndex = Combo.SelectedIndex;
         }
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)props;
-        // an item picked in the list (mouse or keys) sets its text first: the index follows before the handlers run
-        protected override void OnTextEdited() { int i = Combo.SelectedIndex; if (i >= 0 && i < Properties.Items.Count && Properties.Items[i].ToString() == Text) SelectedIndex = i; base.OnTextEdited(); }
+        // an item picked in the list (mouse or keys) sets its text first: the index follows before the handlers run,
+        // and EditValueChanged comes before SelectedIndexChanged, as when the index is set in code
+        protected override void OnTextEdited()
+        {
+            int i = Combo.SelectedIndex;
+            bool picked = i >= 0 && i < Properties.Items.Count && i != selectedIndex && Properties.Items[i].ToString() == Text;
+            if (picked) selectedIndex = i;
+            base.OnTextEdited();
+            if (picked) RaiseSelectedIndexChanged();
+        }
+        void RaiseSelectedIndexChanged() { SelectedIndexChanged?.Invoke(this, EventArgs.Empty); Properties.RaiseSelectedIndexChanged(this); }
         public int SelectedIndex
         {
             get => selectedIndex < Properties.Items.Count ? selectedIndex : -1;
@@ -107,9 +116,7 @@ namespace DevExpress.XtraEditors
                 bool changed = value != selectedIndex;
                 selectedIndex = value;
                 Text = value < 0 ? "" : Properties.Items[value].ToString();
-                if (!changed) return;
-                SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-                Properties.RaiseSelectedIndexChanged(this);
+                if (changed) RaiseSelectedIndexChanged();
             }
         }
         public override object EditValue

@@ -90,6 +90,14 @@ namespace Meter.Tests
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
 
+        /// <summary>Picks an item in a combo editor's open list, as a mouse or key pick does.</summary>
+        public static void PickInList(Control editor, int index)
+        {
+            ComboBox list = Field<ComboBox>(editor, "inner");
+            typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+            list.SelectedIndex = index;
+        }
+
         /// <summary>Calls a form's own event handler, as a click on the control would.</summary>
         public static void Click(object o, string handler)
         {

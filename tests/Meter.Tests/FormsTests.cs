@@ -153,9 +153,7 @@ namespace Meter.Tests
                 new frmMain_CB();
                 frmDevReadShow f = frmDevReadShow.getClass();
                 f.Show();
-                ComboBox list = DbFixture.Field<ComboBox>(DbFixture.Field<ComboBoxEdit>(f, "cmbDtSel"), "inner");
-                typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
-                list.SelectedIndex = 1;   // 昨天, picked in the list
+                DbFixture.PickInList(DbFixture.Field<ComboBoxEdit>(f, "cmbDtSel"), 1);   // 昨天, picked in the list
                 Assert.Equal(DateTime.Today.AddDays(-1), DbFixture.Field<DateEdit>(f, "dateEdit_End").DateTime);
                 DbFixture.Field<DateEdit>(f, "dateEdit_Start").DateTime = DateTime.Today.AddDays(-1);
                 DbFixture.Field<DateEdit>(f, "dateEdit_End").DateTime = DateTime.Today;

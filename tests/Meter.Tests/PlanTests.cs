@@ -84,7 +84,7 @@ namespace Meter.Tests
 
         static void SetCombo(object owner, string barItem, int index)
         {
-            DbFixture.Field<ComboBoxEdit>(DbFixture.Field<BarEditItem>(owner, barItem), "editor").SelectedIndex = index;
+            DbFixture.PickInList(DbFixture.Field<ComboBoxEdit>(DbFixture.Field<BarEditItem>(owner, barItem), "editor"), index);
         }
 
         /// <summary>The export is a real .xls with a header and the grid's rows, showing the cell text the grid shows.</summary>
@@ -250,7 +250,7 @@ namespace Meter.Tests
                 f.Show();
                 GridView v = DbFixture.Field<GridView>(f, "gridView_UseDL");
                 SetCombo(f, "barEditItem_ChanelName", DbFixture.Field<RepositoryItemComboBox>(f, "repcmbChanelName").Items.IndexOf("plan-ch【127.0.0.1】"));
-                DbFixture.Field<BarEditItem>(f, "barEditItem_Year").EditValue = now.Year;
+                SetCombo(f, "barEditItem_Year", 3);   // this year, the last of four
                 foreach (int month in new[] { now.Month, 0 })
                 {
                     SetCombo(f, "barEditItem_Month", month);
@@ -259,7 +259,7 @@ namespace Meter.Tests
                 }
                 v.Export(DevExpress.XtraPrinting.ExportTarget.Xls, file);
                 AssertXls(file, v, "2.5");
-                DbFixture.Field<BarEditItem>(f, "barEditItem_Year").EditValue = now.Year - 1;
+                SetCombo(f, "barEditItem_Year", 2);
                 Press(f, "barbtnQ");
                 shown.Add(v.RowCount);
                 f.Close();
