@@ -129,7 +129,6 @@ namespace org.fennolor.soft.Forms_ec
                     node.Tag                =   nodeData;
                     node.ImageIndex         =   2;
                     node.SelectedImageIndex =   node.ImageIndex;
-                    Application.DoEvents();
                 }
                 treeView_Main.EndUpdate();
                 ds.Dispose();
