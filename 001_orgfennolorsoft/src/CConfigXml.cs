@@ -43,7 +43,7 @@ namespace org.fennolor.soft
                 // Write errors are ignored here, so the Load that follows in the constructor
                 // throws instead.
                 StreamWriter sw = new StreamWriter(new FileStream(m_FileName,
-                FileMode.OpenOrCreate, FileAccess.ReadWrite));
+                FileMode.Create, FileAccess.ReadWrite));
                 sw.WriteLine(strInitXML);
                 sw.Close();
             }
