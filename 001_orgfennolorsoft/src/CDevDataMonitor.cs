@@ -44,7 +44,8 @@ namespace org.fennolor.soft
         #endregion
 
         ~CDevDataMonitor() {
-            m_DevDataMonitor = null;
+            if (m_DevDataMonitor == this)
+                m_DevDataMonitor = null;
         }
 
         static public CDevDataMonitor getClass()
@@ -249,7 +250,6 @@ namespace org.fennolor.soft
                 {
                     if (m_IsExitThread)
                     {
-                        m_Thread = null;
                         break;
                     }
 
@@ -260,7 +260,7 @@ namespace org.fennolor.soft
                 if (m_IsExitThread)
                 {
                     m_Thread = null;
-                    break;
+                    return;
                 }
 
 
