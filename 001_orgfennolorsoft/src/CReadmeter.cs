@@ -182,6 +182,13 @@ namespace org.fennolor.soft
                     BeginRegAddr_L = BeginRegAddr;
                     bytesCount = Convert.ToByte(dr["Bytes"]);
                     RowCount = 1;
+                    if (bSplitLine && RowIndex == dataTable.Rows.Count)
+                    {
+                        data.FirstAddr = BeginRegAddr_L;
+                        data.ReadValueCount = RowCount;
+                        data.RegisterCount = Convert.ToUInt16(bytesCount / 2);
+                        commandDataList.Add(data);
+                    }
                 }
 
                 LastEndRegAddr = BeginRegAddr;
