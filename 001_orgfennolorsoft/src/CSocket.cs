@@ -42,6 +42,14 @@ namespace org.fennolor.soft
                 {
                     return false;
                 }
+                try
+                {
+                    m_TcpClient.EndConnect(result);
+                }
+                catch (SocketException)
+                {
+                    return false;
+                }
                 // Endpoint is stored only after success, for reconnects in SendCommand.
                 m_ServerIP = host;
                 m_ServerPort = port;
