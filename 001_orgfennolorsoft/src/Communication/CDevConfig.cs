@@ -64,6 +64,7 @@ namespace org.fennolor.soft.Communication
                 byte lastModBusFun = 0x03;
                 byte bytes = 0;
                 byte valueCount = 0;
+                byte lastBytes = 0;
                 bool newCreate = true;
 
                 TCommChanel commChanel = CSys_Global.getClass().getChanelPool().GetChanel(dev.chanelID);
@@ -95,7 +96,7 @@ namespace org.fennolor.soft.Communication
                     {
                         if (!newCreate)
                         {
-                            if (lastModBusFun != ModBusFun || currAddress != lastAddress + currBytes  /2 || valueCount >= C_PARAMNO_PARITY_STOP_BIT)
+                            if (lastModBusFun != ModBusFun || currAddress != lastAddress + lastBytes  /2 || valueCount >= C_PARAMNO_PARITY_STOP_BIT)
                             {
                                 m_Sent = true;
                             }
@@ -156,6 +157,7 @@ namespace org.fennolor.soft.Communication
                     valueCount++;
                     bytes = Convert.ToByte(bytes + currBytes);
                     firstAddress = currFirstAddres;
+                    lastBytes = currBytes;
                     newCreate = false;
                 }
                 return commandDataList;
