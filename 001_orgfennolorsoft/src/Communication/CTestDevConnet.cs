@@ -62,8 +62,11 @@ namespace org.fennolor.soft.Communication
         {
             m_IsExitThread = true;
             //等待线程结束
-            while (m_Thread == null)
+            while (m_Thread != null)
             {
+                // The thread hands each result to this thread with Send, so messages are pumped
+                // while waiting.
+                System.Windows.Forms.Application.DoEvents();
                 Thread.Sleep(10);
             }
             this.m_DevList.Clear();
