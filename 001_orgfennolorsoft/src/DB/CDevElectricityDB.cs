@@ -97,6 +97,22 @@ namespace org.fennolor.soft.DB
         }
 
         /// <summary>
+        /// 删除该电量数据(按设备ID，年，单月)
+        /// </summary>
+        private bool DelDataByDevID_Year_OneMonth(int DevID, int Year, int Month) {
+            string strSQL = "delete from tDevElectricity where DevID=@DevID and Year=@Year and Month=@Month ";
+
+            MysqlHelper.ExecuteNonQuery(m_MySQLConn, CommandType.Text, strSQL,
+                new MySqlParameter[] {
+                    new MySqlParameter("@DevID", DevID),
+                    new MySqlParameter("@Year", Year),
+                    new MySqlParameter("@Month", Month)
+                });
+
+            return true;
+        }
+
+        /// <summary>
         /// 删除该电量数据(按设备ID)
         /// </summary>
         /// <param name="DevID"></param>
@@ -278,7 +294,7 @@ namespace org.fennolor.soft.DB
                 for (int iMonth = iStartMonth; iMonth <= iEndMonth; iMonth++)
                 {
                     DateTime MonthStartDt = Convert.ToDateTime(String.Format("{0}-{1}-1 00:00:00", iYear, iMonth));//从当月1开始
-                    DelDataByDevID_Year_Month(iDevID, iYear, iMonth);
+                    DelDataByDevID_Year_OneMonth(iDevID, iYear, iMonth);
                     TDevElectricity myData = new TDevElectricity();
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
