@@ -110,7 +110,7 @@ namespace org.fennolor.soft.DB
             string Pass = dr["Pass"].ToString().Trim();
             ds.Dispose();
 
-            if (Pass.Trim().ToLower() == loginInfo.Pass.Trim().ToLower())
+            if (string.Equals(Pass.Trim(), loginInfo.Pass.Trim(), StringComparison.Ordinal))
             {
                 loginInfo.loginSuccess = true;
                 loginInfo.LoginType = Convert.ToByte(dr["LoginType"]);
