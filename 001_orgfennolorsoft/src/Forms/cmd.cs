@@ -4,7 +4,7 @@ namespace org.fennolor.soft.Forms {
     public class Cmd {
         /// <summary>
         /// Runs one command line in a hidden cmd.exe started in workingDirectory. It does not wait
-        /// for the command or read its output.
+        /// for the command; its output is read and dropped, so a full pipe cannot stall it.
         /// </summary>
         public static void StartCmd(string workingDirectory, string command) {
             Process process = new Process() {
@@ -19,6 +19,8 @@ namespace org.fennolor.soft.Forms {
                 }
             };
             process.Start();
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
             process.StandardInput.WriteLine(command);
             // "exit" ends the shell once the command completes.
             process.StandardInput.WriteLine("exit");
