@@ -62,9 +62,24 @@ namespace org.fennolor.soft.Forms
 			// throws OverflowException.
 			this.mySQL_Config.Port = System.Convert.ToUInt32(this.edt_DB_Port.Text);
 		}
+		private bool TryReadParam()
+		{
+			try
+			{
+				this.ReadParam();
+				return true;
+			}
+			catch (System.FormatException)
+			{
+			}
+			catch (System.OverflowException)
+			{
+			}
+			CToolunit.showMessHint(Cconfig.getStrText(1055));
+			return false;
+		}
 		private void btn_Save_Connect_Click(object sender, System.EventArgs e)
 		{
-			this.ReadParam();
 			if (this.Test_Connect_DB())
 			{
 				Cconfig.Save_DB_Config(this.mySQL_Config);
@@ -78,7 +93,10 @@ namespace org.fennolor.soft.Forms
 		/// </summary>
 		private bool Test_Connect_DB()
 		{
-			this.ReadParam();
+			if (!this.TryReadParam())
+			{
+				return false;
+			}
 			// This runs before the test, whether or not the test then succeeds.
 			CSys_Global.setDBSqlConn(this.mySQL_Config);
 			if (CSys_Global.testMySQLConn())
