@@ -510,16 +510,18 @@ namespace org.fennolor.soft.Forms
                             if (blnFind_Next_MaxPoint)
                             {
                                 Monitor_Max_point[i] = getMaxPoint(serie);
-                                // Done even when the group is not visible. ShowChartGroup
-                                // recomputes the range on switching anyway.
-                                diagram.AxisY.WholeRange.MaxValue = getMaxValueByGroup(idx);
+                                // Only for the visible group. ShowChartGroup recomputes the
+                                // range on switching anyway.
+                                if (idx == m_Seriers_ShowGroup)
+                                    diagram.AxisY.WholeRange.MaxValue = getMaxValueByGroup(idx);
                                 blnFind_Next_MaxPoint = false;
                                 Console.WriteLine("blnFind_Next_MaxPoint series :" + i);
                             }
                             if (blnFind_Next_MinPoint)
                             {
                                 Monitor_Min_point[i] = getMinPoint(serie);
-                                diagram.AxisY.WholeRange.MinValue = getMinValueByGroup(idx);
+                                if (idx == m_Seriers_ShowGroup)
+                                    diagram.AxisY.WholeRange.MinValue = getMinValueByGroup(idx);
                                 blnFind_Next_MinPoint = false;
                                 Console.WriteLine("blnFind_Next_MinPoint series :" + i);
                             }
