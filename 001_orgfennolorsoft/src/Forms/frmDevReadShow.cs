@@ -640,9 +640,8 @@ namespace org.fennolor.soft.Forms
         foreach (DataRow row in dt.Rows)
         {
           newReadTime = Convert.ToDateTime(row["ReadTime"]);
-          // Each pass adds the point of the previous row and then widens the Y range to cover the
-          // current row. The curve therefore trails the rows by one step and draws as a staircase
-          // between readings.
+          // Each pass widens the Y range to cover the current row and adds its point. The first
+          // row's point is added once, in the branch below.
           fValue = float.Parse(row["dValue"].ToString());
 
           //插入第一个值
@@ -670,7 +669,10 @@ namespace org.fennolor.soft.Forms
           {
             minvalue = fValue;
           }
-          InsChart_HisData(preReadTime, preValue);//插入一个点
+          if (dataNum > 0)
+          {
+            InsChart_HisData(newReadTime, fValue);//插入一个点
+          }
           diagram.AxisY.WholeRange.MaxValue = maxValue;
           diagram.AxisY.WholeRange.MinValue = minvalue;
 
@@ -833,7 +835,7 @@ namespace org.fennolor.soft.Forms
 
     private void dropDownButton1_Click(object sender, EventArgs e)
     {
-      DevElectricityDB.calcElectricityForDevID(currDev.devID,2017, 1, DateTime.Now.Month);
+      DevElectricityDB.calcElectricityForDevID(currDev.devID,DateTime.Now.Year, 1, DateTime.Now.Month);
     }
     #region 电量查询 
      
@@ -1008,8 +1010,28 @@ namespace org.fennolor.soft.Forms
     private void frmDevReadShow_Activated(object sender, EventArgs e)
     {
       // Runs on every activation, so returning to this form reloads the device and its latest
-      // readings.
-      iniForm(currDev, true);
+      // readings. The query selections are kept.
+      if (currDev.devID == 0)
+      {
+        return;
+      }
+      try
+      {
+        currDev = CDevDB.getClass().getDev(currDev.devID);
+        if (currDev.devID != 0)
+        {
+          if (gridControl_ReadData.DataSource != null)
+          {
+            ((DataTable)gridControl_ReadData.DataSource).Dispose();
+          }
+          gridControl_ReadData.DataSource = CreadDataDB.getClass().getReadDataByDevID(currDev.devID).Tables[0];
+          this.Text = m_Form_Title + "【" + currDev.devName + "】";
+        }
+      }
+      catch (Exception er)
+      {
+        CToolunit.showMessHintError(er.Message);
+      }
       frmMain_CB.getClass().TabShow_DevParam(currDev);
     }
   }
