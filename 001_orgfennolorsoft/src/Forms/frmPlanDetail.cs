@@ -102,8 +102,8 @@ namespace org.fennolor.soft.Forms
                 // and selects its first entry. The stored value has to be selected after this
                 // line, not before.
                 cmbTimeRate.SelectedIndex = (int)currPlan.TimeRate;
-                // Index 1 assumes getPlanTypeNameList returned at least two names.
-                cmbPlanType.SelectedIndex = 1;
+                // Assumes getPlanTypeNameList returned a name for the stored type.
+                cmbPlanType.SelectedIndex = (int)currPlan.PlanType;
                 if (plan.TimeRate < 2)
                 {
                     cmbTimeRateValue.Visible = true;
@@ -218,6 +218,7 @@ namespace org.fennolor.soft.Forms
 
         private void getCheckedData()
         {
+            lstCheckePlanDetail.Clear();
             if (this.treeList_DevList.Nodes.Count < 1)
             {
                 return;
@@ -240,18 +241,18 @@ namespace org.fennolor.soft.Forms
                 }
                 try
                 {
+                    CSys_Global.startTransaction();
                     if (FormStatus == Cconfig.C_FORM_STATUS_ADD)
                     {
                         
-                        // The plan row is written before the transaction starts. Only the detail
-                        // delete and inserts below fall inside it.
+                        // The plan row is written inside the same transaction as the detail
+                        // delete and inserts below.
                         currPlan.PlanID = PlanDDB.InsPlan(currPlan);
                     }
                     else//修改
                     {
                         PlanDDB.UpdPlan(currPlan);
                     }
-                    CSys_Global.startTransaction();
                     // Deleting first turns the insert loop into a full replacement of the plan's
                     // rows.
                     PlanDDB.DelPlanDetailByPlanID(currPlan.PlanID);
