@@ -95,6 +95,10 @@ namespace org.fennolor.soft.Forms
             {
                 iniForm();
             }
+            else
+            {
+                gridView_PlanList_FocusedRowChanged(null, null);
+            }
         }
 
         /// <summary>
@@ -483,8 +487,12 @@ namespace org.fennolor.soft.Forms
                 {
                     //更新当前行
                     m_frm.locateByPlanID(PlanID);
-                    m_frm.gridView_PlanList.GetDataRow(m_frm.gridView_PlanList.FocusedRowHandle)["Enabled"] = blnEnabled;
-                    m_frm.setBtnEnbled(false);
+                    var RowData = m_frm.gridView_PlanList.GetDataRow(m_frm.gridView_PlanList.FocusedRowHandle);
+                    if (RowData != null)
+                    {
+                        RowData["Enabled"] = blnEnabled;
+                        m_frm.setBtnEnbled(false);
+                    }
                 }
 
                 return;
