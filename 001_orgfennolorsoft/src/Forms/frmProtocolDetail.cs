@@ -659,6 +659,11 @@ namespace org.fennolor.soft.Forms
                     return;
                 }
                 dtTemp.Rows.Remove(dr);
+                if (dtTemp.Rows.Count > 0)
+                {
+                    currProtocolGrop.ModBusFun = Convert.ToByte(dtTemp.Rows[0]["ModBusFun"]);
+                    currProtocolGrop.FirstAddr = dtTemp.Rows[0]["FirstAddr"].ToString();
+                }
                 updOffsetData();
             }
         }
