@@ -202,6 +202,10 @@ namespace org.fennolor.soft.Forms
                 {
                     ;
                 }
+                catch(InvalidCastException)
+                {
+                    e.DisplayText = "";
+                }
             }
         }
 
