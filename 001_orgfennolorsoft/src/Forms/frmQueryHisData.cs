@@ -67,8 +67,12 @@ namespace org.fennolor.soft.Forms
         private int m_ChanelSelIdex = 0;
         private void getQueryData()
         {
-            // iniForm sets both editors to DateTime.Today before the first query, so these casts
-            // find a DateTime.
+            // iniForm sets both editors to DateTime.Today before the first query. An editor the
+            // user has cleared holds no DateTime, and then nothing is queried.
+            if (!(barEditItem_DateFrom.EditValue is DateTime) || !(barEditItem_DateTo.EditValue is DateTime))
+            {
+                return;
+            }
             DateTime strTime = (DateTime)barEditItem_DateFrom.EditValue;
             DateTime endTime = (DateTime)barEditItem_DateTo.EditValue;
             // One day is added so that readings taken during the To day fall inside the range;
