@@ -168,7 +168,7 @@ namespace org.fennolor.soft.Forms_ec
         private void gridView_PriceGroup_CustomColumnDisplayText(object sender,
             CustomColumnDisplayTextEventArgs e)
         {
-            if (e.Column.FieldName == "DevRateType")
+            if (e.Column.FieldName == "DevRateType" && !(e.Value is DBNull))
             {
                 // A null value converts to 0, and values above 255 throw.
                 byte type = Convert.ToByte(e.Value);
