@@ -112,6 +112,8 @@ namespace org.fennolor.soft.Forms_ec
                 DataTable dt    =   ds.Tables[0];
 
                 this.treeView_Main.BeginUpdate();
+                try
+                {
                 foreach (DataRow dr in dt.Rows)
                 {
                     string strDevName   =   dr["devName"].ToString();
@@ -130,7 +132,11 @@ namespace org.fennolor.soft.Forms_ec
                     node.ImageIndex         =   2;
                     node.SelectedImageIndex =   node.ImageIndex;
                 }
-                treeView_Main.EndUpdate();
+                }
+                finally
+                {
+                    treeView_Main.EndUpdate();
+                }
                 ds.Dispose();
             }
             catch (Exception e)
