@@ -350,8 +350,9 @@ namespace DevExpress.XtraTreeMap.Native {
 			container.Changed();
 		}
 		/// <summary>
-		/// Only the back color, the border and the three polymorphic parts are copied here;
-		/// everything else comes from the base Assign.
+		/// The back color, the border, the styles, border visibility, text and tooltip patterns,
+		/// the tooltip, highlighting and selection settings and the three polymorphic parts are
+		/// copied here; anything else comes from the base Assign.
 		/// </summary>
 		public override void Assign(TreeMapElement obj) {
 			base.Assign(obj);
@@ -359,6 +360,17 @@ namespace DevExpress.XtraTreeMap.Native {
 			if(src != null) {
 				backColor = src.backColor;
 				borderOptions.Assign(src.borderOptions);
+				leafStyle.Assign(src.leafStyle);
+				groupStyle.Assign(src.groupStyle);
+				leafBorderVisible = src.leafBorderVisible;
+				groupBorderVisible = src.groupBorderVisible;
+				showToolTips = src.showToolTips;
+				EnableHighlighting = src.EnableHighlighting;
+				SelectionMode = src.SelectionMode;
+				toolTipPattern = src.toolTipPattern;
+				toolTipGroupPattern = src.toolTipGroupPattern;
+				leafTextPattern = src.leafTextPattern;
+				groupHeaderTextPattern = src.groupHeaderTextPattern;
 				AssignDataAdapter(src);
 				AssignColorizer(src);
 				AssignLayoutAlgorithm(src);
