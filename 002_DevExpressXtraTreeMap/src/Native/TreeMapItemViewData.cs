@@ -95,13 +95,13 @@ namespace DevExpress.XtraTreeMap.Native {
 			get { return item.Value; }
 		}
 		/// <summary>
-		/// Corrections are truncated to int, e.g. width 10 minus 3.5 gives 6. Only an exact zero
-		/// width or height yields Rectangle.Empty.
+		/// Corrections are truncated to int, e.g. width 10 minus 3.5 gives 6. A zero
+		/// or negative width or height yields Rectangle.Empty.
 		/// </summary>
 		Rectangle DecreaseRectangle(Rectangle rect, float xCorrection, float yCorrection, float widthCorrection, float heightCorrection) {
 			int width = (int)((rect.Width - widthCorrection));
 			int height = (int)((rect.Height - heightCorrection));
-			if(width == 0 || height == 0) return Rectangle.Empty;
+			if(width <= 0 || height <= 0) return Rectangle.Empty;
 			return new Rectangle((int)(rect.X + xCorrection), (int)(rect.Y + yCorrection), width, height);
 		}
 		void CalculateHeaderLayout(float headerHeight ) {
