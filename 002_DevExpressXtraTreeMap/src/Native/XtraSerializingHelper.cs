@@ -46,7 +46,6 @@ namespace DevExpress.XtraTreeMap.Native {
         }
         public static void SaveLayoutToStream(InnerTreeMap treeMap, Stream stream) {
             List<XtraObjectInfo> infos = CreateSerializeInfo(treeMap);
-            infos.Add(new XtraObjectInfo("", null));
             XtraSerializer serializer = new TreeMapXmlSerializer();
             serializer.SerializeObjects(treeMap, infos.ToArray(), stream, "", null);
         }
