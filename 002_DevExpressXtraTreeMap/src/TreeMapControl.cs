@@ -151,8 +151,8 @@ namespace DevExpress.XtraTreeMap {
 			get { return toolTipController; }
 			set {
 				// The default controller cannot be assigned explicitly; it is already in use
-				// whenever the field is null, so assigning it is ignored.
-				if(value == ToolTipController.DefaultController) return;
+				// whenever the field is null, so assigning it is treated as assigning null.
+				if(value == ToolTipController.DefaultController) value = null;
 				if(toolTipController == value) return;
 				// Detach from the currently effective controller before swapping the field, then
 				// attach to the new effective one, so the control is registered with exactly one
