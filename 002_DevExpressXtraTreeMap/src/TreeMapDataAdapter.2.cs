@@ -65,9 +65,13 @@ namespace DevExpress.XtraTreeMap {
 			return mappings.Count > 0;
 		}
 		private void ResetMappings() {
-			// Replaces the instance without the CollectionChanged handler the constructor
-			// attached.
+			// Replaces the instance and attaches the same CollectionChanged handler the
+			// constructor attached.
 			mappings = new DataMapingCollection();
+			mappings.CollectionChanged += (s, e) => {
+				UpdateData();
+			};
+			UpdateData();
 		}
 		protected override TreeMapElement CreateObject() {
 			return new TreeMapHierarchicalDataAdapter();
