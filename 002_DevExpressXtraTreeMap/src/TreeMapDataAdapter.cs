@@ -165,7 +165,7 @@ namespace DevExpress.XtraTreeMap {
 			InnerItems.EndUpdate();
 		}
 		protected override TreeMapElement CreateObject() {
-			return new TreeMapItemStorage();
+			return new TreeMapFlatDataAdapter();
 		}
 		public override void Assign(TreeMapElement obj) {
 			base.Assign(obj);
