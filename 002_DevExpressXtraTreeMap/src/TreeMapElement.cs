@@ -211,11 +211,11 @@ namespace DevExpress.XtraTreeMap {
 			this.Thickness = DefaultThickness;
 		}
 		/// <summary>
-		/// This replaces the Tag check in the base class, so only a non-default color makes the
-		/// border worth serializing.
+		/// This extends the Tag check in the base class, so a non-default color, thickness or
+		/// visibility also makes the border worth serializing.
 		/// </summary>
 		protected internal override bool ShouldSerialize() {
-			return ShouldSerializeColor();
+			return base.ShouldSerialize() || ShouldSerializeColor() || thickness != DefaultThickness || visible != DefaultVisible;
 		}
 		int GetActualThickness(bool visible) {
 			// A hidden border takes up no space, so layout treats its thickness as 0.
