@@ -455,7 +455,7 @@ namespace DevExpress.XtraTreeMap {
             GroupColor = Color.Empty;
         }
         void ResetRangeStops() {
-            rangeStops = null;
+            rangeStops.Clear();
         }
         protected override TreeMapElement CreateColorizer() {
             return new TreeMapRangeColorizer();
