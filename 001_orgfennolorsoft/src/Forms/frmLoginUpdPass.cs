@@ -52,14 +52,15 @@ namespace org.fennolor.soft.Forms
             // An empty result means the input is valid. Otherwise it holds the message, and focus
             // moves to the field to correct.
             string resultStrX = "";
-            // Comparison ignores case and surrounding spaces: typed " Ab12" matches stored "ab12".
-            if (edtOldPass.Text.Trim().ToLower() != m_LoginInfo.Pass.Trim().ToLower())
+            // Comparison ignores surrounding spaces, as the login does: typed " ab12" matches stored
+            // "ab12", "Ab12" does not.
+            if (edtOldPass.Text.Trim() != m_LoginInfo.Pass.Trim())
             {
                 resultStrX = Cconfig.getStrText("Login_Err_OldPass");//输入的原密码错误。
                 edtOldPass.Focus();
                 return resultStrX;
             }
-            if (edtNewPass1.Text.Trim().ToLower() != edtNewPass2.Text.Trim().ToLower())
+            if (edtNewPass1.Text.Trim() != edtNewPass2.Text.Trim())
             {
                 resultStrX = Cconfig.getStrText("Login_Err_ConfirmPass");//密码和密码确认必须一样。
                 edtNewPass1.Focus();
