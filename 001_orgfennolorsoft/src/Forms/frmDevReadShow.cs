@@ -856,6 +856,10 @@ namespace org.fennolor.soft.Forms
         {
           //为空时，不处理
         }
+        catch (InvalidCastException)
+        {
+          e.DisplayText = "";
+        }
       }
     }
 
