@@ -196,9 +196,10 @@ namespace Meter.Tests
             Assert.Equal("plan-j20：2/2 执行完成", status);
             Assert.All(DbFixture.Rows("SELECT ExcuteStatus FROM tplandetail WHERE PlanID IN (@p0, @p1)", normal, energy).Rows.Cast<DataRow>(), r => Assert.Equal(1, Convert.ToInt32(r[0])));
             Assert.Equal(before + 3, DbFixture.Sql(his, devs[0]));
-            DataTable dl = DbFixture.Rows("SELECT EndValue, DValue, Year, Month FROM tdevelectricity WHERE DevID = @p0 AND FirstAddr='00 48'", devs[1]);
-            double last = Convert.ToDouble(DbFixture.Rows("SELECT Value FROM tdevreaddatahis WHERE DevID = @p0 AND FirstAddr='00 48' ORDER BY ReadTime DESC LIMIT 1", devs[1]).Rows[0][0]);
-            Assert.Equal(last, Convert.ToDouble(dl.Rows.Cast<DataRow>().Single()["EndValue"]), 0.01);
+            DataTable dl = DbFixture.Rows("SELECT EndValue, EndValueTime, Year, Month FROM tdevelectricity WHERE DevID = @p0 AND FirstAddr='00 48'", devs[1]);
+            double last = Convert.ToDouble(dl.Rows.Cast<DataRow>().Single()["EndValue"]);
+            // the month ends on the meter's last reading before the calculation; the normal plan, running beside it, may read the meter later
+            Assert.True(DbFixture.Sql("SELECT COUNT(*) FROM tdevreaddatahis WHERE DevID = @p0 AND FirstAddr='00 48' AND ReadTime >= @p1 AND ReadTime < @p1 + INTERVAL 1 SECOND AND ABS(Value - @p2) < 0.01", devs[1], dl.Rows[0]["EndValueTime"], last) > 0);
             Assert.True(last > 2000 && DateTime.Today.Month == Convert.ToInt32(dl.Rows[0]["Month"]));
         }
 
