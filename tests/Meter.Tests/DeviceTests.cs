@@ -346,6 +346,10 @@ namespace Meter.Tests
                 Assert.True(new FileInfo(file).Length > 0);
                 File.Delete(file);
                 CDevElectricityDB.getClass().calcElectricityForDevID(dev, DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Month);
+                // recalculating last year's November keeps that year's December
+                DbFixture.Sql("INSERT INTO tdevelectricity(DevID, Year, Month) VALUES (@p0, @p1, 12)", dev, DateTime.Now.Year - 1);
+                CDevElectricityDB.getClass().calcElectricityForDevID(dev, DateTime.Now.Year - 1, 11, 11);
+                Assert.Equal(1, DbFixture.Sql("SELECT COUNT(*) FROM tdevelectricity WHERE DevID = @p0 AND Year = @p1 AND Month = 12", dev, DateTime.Now.Year - 1));
                 F<DevExpress.XtraEditors.ComboBoxEdit>(f, "cmbSelYear").SelectedIndex = 3;
                 var month = F<DevExpress.XtraEditors.ComboBoxEdit>(f, "cmbMonth");
                 month.SelectedIndex = DateTime.Now.Month;

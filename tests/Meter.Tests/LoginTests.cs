@@ -32,12 +32,15 @@ namespace Meter.Tests
                 SetText(frm, "edtPass", "wrong");
                 DbFixture.Click(frm, "btnOK_Click");
                 Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+                SetText(frm, "edtPass", "ADMIN");
+                DbFixture.Click(frm, "btnOK_Click");
+                Assert.NotEqual(DialogResult.OK, frm.DialogResult);
                 SetText(frm, "edtPass", "admin");
                 DbFixture.Click(frm, "btnOK_Click");
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
                 Assert.Equal(0, frm.getLoginSysType());
             });
-            Assert.Equal(new[] { "登录帐号或密码错误，请重新输入！" }, msgs);
+            Assert.Equal(new[] { "登录帐号或密码错误，请重新输入！", "登录帐号或密码错误，请重新输入！" }, msgs);
             Assert.Equal(0, CSys_Global.getClass().m_CurrLoginInfo.LoginType);
             Assert.Contains("admin", Cconfig.gConfigXML.GetLoginUserHisList());
         }
@@ -52,7 +55,7 @@ namespace Meter.Tests
             var msgs = DbFixture.RunSta(() =>
             {
                 ToolStripItem item = new frmMain_CB().MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(m => m.Text == "修改密码");
-                foreach (string[] p in new[] { new[] { "bad", "old", "new" }, new[] { "new", "new2" } })   // the old passwords typed, then the new one
+                foreach (string[] p in new[] { new[] { "bad", "OLD", "old", "new" }, new[] { "new", "new2" } })   // the old passwords typed, then the new one
                 {
                     DbFixture.WhenShown<frmLoginUpdPass>(frm =>
                     {
@@ -65,7 +68,7 @@ namespace Meter.Tests
                 }
             });
             CSys_Global.getClass().m_CurrLoginInfo = was;
-            Assert.Equal(new[] { "输入的原密码错误。", "新密码已经成功修改。", "新密码已经成功修改。" }, msgs);
+            Assert.Equal(new[] { "输入的原密码错误。", "输入的原密码错误。", "新密码已经成功修改。", "新密码已经成功修改。" }, msgs);
             Assert.True(CanLogin("j2", "new2"));
             Assert.False(CanLogin("j2", "new"));
         }

@@ -162,6 +162,15 @@ namespace Meter.Tests
                 Press(fl, "barBtnEnabled");
                 mon.Stop();
                 Assert.Null(plan.getPlanTask(planID));
+                // an add cancelled with the energy plan focused: enabling that plan schedules it as an energy plan
+                int energy = DbFixture.Sql("SELECT PlanID FROM tplan WHERE PlanType=0");
+                v.FocusedRowHandle = v.LocateByValue(0, v.Columns["PlanID"], energy);
+                DbFixture.WhenShown<frmPlanDetail>(f => f.Close());
+                Press(fl, "barBtnAdd");
+                Press(fl, "barBtnEnabled");
+                Assert.Equal(Cconfig.C_PLAN_TYPE_CALC_DL, plan.getPlanTask(energy).Plan.PlanType);
+                Press(fl, "barBtnEnabled");
+                focus();
                 Press(fl, "barBtnDel");
                 fl.Close();
             });
