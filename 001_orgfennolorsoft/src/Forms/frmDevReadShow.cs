@@ -983,7 +983,7 @@ namespace org.fennolor.soft.Forms
     private void btnConfig_ItemClick(object sender, ItemClickEventArgs e)
     {
       frmDevConfig frmConfig = frmDevConfig.getClass();
-      frmConfig.MdiParent = (frmMain_CB)frmMain_CB.getClass();
+      frmConfig.MdiParent = frmMain_CB.getClass();
       frmConfig.iniForm(currDev);
       frmConfig.Show();
       frmConfig.Focus();
@@ -992,7 +992,7 @@ namespace org.fennolor.soft.Forms
     private void btnMonitor_ItemClick(object sender, ItemClickEventArgs e)
     {
       frmDevMonitor frm = frmDevMonitor.getClass(currDev,true);
-      frm.MdiParent = (frmMain_CB)frmMain_CB.getClass();
+      frm.MdiParent = frmMain_CB.getClass();
       frm.Show();
       frm.Focus();
     }
