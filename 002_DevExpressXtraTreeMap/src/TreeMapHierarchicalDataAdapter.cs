@@ -65,13 +65,9 @@ namespace DevExpress.XtraTreeMap {
 			return mappings.Count > 0;
 		}
 		private void ResetMappings() {
-			// Replaces the instance and attaches the same CollectionChanged handler the
-			// constructor attached.
-			mappings = new DataMapingCollection();
-			mappings.CollectionChanged += (s, e) => {
-				UpdateData();
-			};
-			UpdateData();
+			// Clearing keeps the instance with the CollectionChanged handler the constructor
+			// attached, which rebuilds the items.
+			mappings.Clear();
 		}
 		protected override TreeMapElement CreateObject() {
 			return new TreeMapHierarchicalDataAdapter();
