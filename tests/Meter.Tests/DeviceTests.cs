@@ -326,6 +326,7 @@ namespace Meter.Tests
         {
             int dev = 0;
             DataTable last = null, his = null, dl = null, left = null;
+            NPOI.SS.UserModel.ISheet xls = null;
             var msgs = DbFixture.RunSta(() =>
             {
                 Main();
@@ -356,6 +357,16 @@ namespace Meter.Tests
                 Assert.Equal(DateTime.Now.Month + "月", month.Text);
                 DbFixture.Call(f, "btnQ_DL_Click");
                 dl = (DataTable)F<GridControl>(f, "gridControl_UseDL").DataSource;
+                DbFixture.WhenShown<Form>(d =>
+                {
+                    d.Controls.OfType<ComboBox>().Single(c => c.Text == "J12-1").Text = file;
+                    ((IButtonControl)d.AcceptButton).PerformClick();
+                });
+                F<DevExpress.XtraBars.Navigation.TabPane>(f, "tabPane_Data").SelectedPage = F<DevExpress.XtraBars.Navigation.TabNavigationPage>(f, "tabNavigationPage_DL");
+                F<DevExpress.XtraEditors.SimpleButton>(f, "btnOutDL").PerformClick();
+                using (var fs = File.OpenRead(file))
+                    xls = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
+                File.Delete(file);
                 DbFixture.Call(f, "btn_del_Click");
                 left = (DataTable)F<GridControl>(f, "gridControl_His").DataSource;
                 f.Close();
@@ -369,6 +380,8 @@ namespace Meter.Tests
             DataRow e = dl.Select("FirstAddr = '00 48'").Single();
             Assert.Equal(kWh[1], Convert.ToDouble(e["EndValue"]), 0.01);
             Assert.Equal(Convert.ToDouble(e["EndValue"]) - Convert.ToDouble(e["StartValue"]), Convert.ToDouble(e["DValue"]), 0.01);
+            Assert.Equal(dl.Rows.Count, xls.LastRowNum);
+            Assert.Contains(xls.GetRow(1).Cells, c => c.StringCellValue == e["ProtocolName"].ToString());
             Assert.Empty(left.Rows);
         }
 

@@ -1262,6 +1262,7 @@ namespace org.fennolor.soft.Forms
       this.btnOutDL.Size = new System.Drawing.Size(75, 26);
       this.btnOutDL.TabIndex = 7;
       this.btnOutDL.Text = "导出";
+      this.btnOutDL.Click += new System.EventHandler(this.btnOutDL_Click);
       // 
       // btnQ_DL
       // 

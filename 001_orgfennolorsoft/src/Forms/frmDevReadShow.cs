@@ -473,14 +473,22 @@ namespace org.fennolor.soft.Forms
 
     private void btn_Out_Click(object sender, EventArgs e)
     {
+      ExportView(gridView_His);
+    }
+
+    /// <summary>
+    /// Asks for a file, named after the device by default, and exports what the view shows, using
+    /// its current sort and columns.
+    /// </summary>
+    private void ExportView(GridView view)
+    {
       SaveFileDialog sfd = new SaveFileDialog();
       sfd.Title = Cconfig.getStrText(2027);
       sfd.Filter = Cconfig.getStrText(2028);
       sfd.FileName = this.currDev.devName;
       if (sfd.ShowDialog() == DialogResult.OK)
       {
-        // Exports what the history view shows, using its current sort and columns.
-        gridView_His.Export(DevExpress.XtraPrinting.ExportTarget.Xls, sfd.FileName);
+        view.Export(DevExpress.XtraPrinting.ExportTarget.Xls, sfd.FileName);
       }
     }
 
@@ -831,6 +839,11 @@ namespace org.fennolor.soft.Forms
       {
         CToolunit.showMessHintError(ex.Message);
       }
+    }
+
+    private void btnOutDL_Click(object sender, EventArgs e)
+    {
+      ExportView(gridView_UseDL);
     }
 
     private void dropDownButton1_Click(object sender, EventArgs e)
