@@ -326,7 +326,6 @@ namespace Meter.Tests
         {
             int dev = 0;
             DataTable last = null, his = null, dl = null, left = null;
-            NPOI.SS.UserModel.ISheet xls = null;
             var msgs = DbFixture.RunSta(() =>
             {
                 Main();
@@ -364,8 +363,7 @@ namespace Meter.Tests
                 });
                 F<DevExpress.XtraBars.Navigation.TabPane>(f, "tabPane_Data").SelectedPage = F<DevExpress.XtraBars.Navigation.TabNavigationPage>(f, "tabNavigationPage_DL");
                 F<DevExpress.XtraEditors.SimpleButton>(f, "btnOutDL").PerformClick();
-                using (var fs = File.OpenRead(file))
-                    xls = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
+                PlanTests.AssertXls(file, F<GridView>(f, "gridView_UseDL"), "正向有功总电能");
                 File.Delete(file);
                 DbFixture.Call(f, "btn_del_Click");
                 left = (DataTable)F<GridControl>(f, "gridControl_His").DataSource;
@@ -380,8 +378,6 @@ namespace Meter.Tests
             DataRow e = dl.Select("FirstAddr = '00 48'").Single();
             Assert.Equal(kWh[1], Convert.ToDouble(e["EndValue"]), 0.01);
             Assert.Equal(Convert.ToDouble(e["EndValue"]) - Convert.ToDouble(e["StartValue"]), Convert.ToDouble(e["DValue"]), 0.01);
-            Assert.Equal(dl.Rows.Count, xls.LastRowNum);
-            Assert.Contains(xls.GetRow(1).Cells, c => c.StringCellValue == e["ProtocolName"].ToString());
             Assert.Empty(left.Rows);
         }
 

@@ -88,7 +88,7 @@ namespace Meter.Tests
         }
 
         /// <summary>The export is a real .xls with a header and the grid's rows, showing the cell text the grid shows.</summary>
-        static void AssertXls(string file, GridView view, string cellText)
+        internal static void AssertXls(string file, GridView view, string cellText)
         {
             using (var fs = File.OpenRead(file))
             {
