@@ -80,9 +80,15 @@ namespace Meter.Tests
                         DbFixture.Click(upd, "btnOK_Click");
                     }
                     Assert.Equal("30", upd.sValue);
+                    // the list dialog, reused after a baud rate was picked, keeps no choice for a parameter without choices
+                    frmUpdParamValueList list = frmUpdParamValueList.getClass();
+                    list.iniForm(dev, Param(frm, dt, 15));
+                    DbFixture.PickInList(DbFixture.Field<DevExpress.XtraEditors.ComboBoxEdit>(list, "cmbName"), 2);
+                    list.iniForm(dev, Param(frm, dt, 1));
+                    DbFixture.Click(list, "btnOK_Click");
                     dt = Read(dev, out frm);
                 });
-                Assert.Equal(new[] { "参数数据错误：分钟 (1-60)", "保存成功！" }, msgs);
+                Assert.Equal(new[] { "参数数据错误：分钟 (1-60)", "保存成功！", "需量周期未选择，请选择！" }, msgs);
                 Assert.Equal("30", Row(dt, 1)["Value"]);
             }
             finally { sim.Stop(); }

@@ -61,13 +61,12 @@ namespace org.fennolor.soft.Forms.frmsUpdParam
                 lb_ParamName.Text = currDevParam.Name;
 
                 // Keys are the values written to the device, and values are the texts shown in the
-                // list. On null the combo keeps the items it already had.
+                // list. On null the combo is left empty, so OK is refused.
                 ChildParamList = CDevConfigDB.getClass().GetChildParamList(currDevParam.ParamNo);
-                if (ChildParamList == null)
-                    return;
-
                 cmbName.Properties.Items.Clear();
                 cmbName.EditValue = "";
+                if (ChildParamList == null)
+                    return;
 
                 int i = 0;
                 int index = -1;
