@@ -336,6 +336,9 @@ namespace org.fennolor.soft
             CPlanTask planTask = getPlanTask(PlanID);
             if (planTask == null) return false;
 
+            // Set before the list is built, so that an exit flag left from an earlier request does
+            // not empty the list or end the new run at once.
+            planTask.Status = Cconfig.C_THREAD_STATUS_RUN;
             try
             {
                 if (planTask.PlanDevList == null)
@@ -355,11 +358,9 @@ namespace org.fennolor.soft
             m_PlanDB.UpdPlanExcuteTime(planTask.Plan.PlanID, planTask.Plan.LastExcuteTime);
 
             Thread thd = new Thread(ThreadRun);
-            // Set before Start so that an exit flag left from an earlier request does not end the
-            // new run at once.
-            planTask.Status = Cconfig.C_THREAD_STATUS_RUN;
-            thd.Start(planTask);
+            // Set before Start, so that a worker that ends at once clears it after it is set.
             planTask.PlanThread = thd;
+            thd.Start(planTask);
             return true;
         }
         
